@@ -8,7 +8,6 @@ using ZenriVia.Model;
 using MetroPanelSlide.Panel;
 using ZenriVia.Integracao;
 using System.IO;
-using Transitions;
 
 namespace ZenriVia.Forms
 {

@@ -13,7 +13,7 @@ namespace ZenriVia.Model
         /// The slip object itself, kept beside its display text and carrying no serialization
         /// attribute.
         /// </summary>
-        public Impactro.Cobranca.Boleto boleto;
+        public ZenriVia.Model.Boleto boleto;
 
         [DataMember()]
         public string id { get; set; }

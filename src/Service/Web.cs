@@ -13,7 +13,6 @@ using ZenriVia.Model;
 using ZenriVia.ST.Galrizo;
 using ZenriVia.ST.Belletia;
 using ZenriVia.ST.Jalderel;
-using ZenriVia.Impactro;
 using ZenriVia.Controller;
 
 namespace ZenriVia.Service
@@ -21,7 +20,7 @@ namespace ZenriVia.Service
     public class Web
     {
         public static String URL = "http://pe.order-portal.example";
-        private static string URLVERSAOSISTEMA = "http://suite.order-portal.example/open/suporte/aplicativoVersionamento/atualizacao/<ACOUNTID>/WINDOWS/PEDIDOELETRONICO/PRODUCAO";
+        public static string URLVERSAOSISTEMA = "http://suite.order-portal.example/open/suporte/aplicativoVersionamento/atualizacao/<ACOUNTID>/WINDOWS/PEDIDOELETRONICO/PRODUCAO";
 
         public static String ERROMSG = "";
         public static Login LOGIN = null;

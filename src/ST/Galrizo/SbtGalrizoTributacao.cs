@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using ZenriVia.Heplers;
 using ZenriVia.Banco;
 using System.Data.SQLite;
 

@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using ZenriVia.Heplers;
 using ZenriVia.Banco;
 using System.Data.SQLite;
-using ZenriVia.Produto;
-using ZenriVia.Entidade;
 
 namespace ZenriVia.ST.Galrizo
 {
