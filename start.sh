@@ -6,7 +6,9 @@ cd "$(dirname "$0")"
 export LANG=pt_BR.UTF-8 LC_ALL=pt_BR.UTF-8 MONO_IOMAP=all
 dotnet build stubs/OrderPortal/OrderPortal.csproj -c Release -o out/OrderPortal -nologo -v q
 dotnet build src/ZenriVia.csproj -nologo -v q
-dotnet out/OrderPortal/OrderPortal.dll 5080 stubs/OrderPortal/data &
+# The stand-in writes orders, passwords and uploads into its data folder: it runs on a copy.
+[ -d out/portal-data ] || cp -r stubs/OrderPortal/data out/portal-data
+dotnet out/OrderPortal/OrderPortal.dll 5080 out/portal-data &
 portal=$!
 trap 'kill $portal' EXIT
 cd src/bin/Debug
