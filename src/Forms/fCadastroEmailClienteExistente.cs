@@ -81,6 +81,7 @@ namespace ZenriVia.Forms
             }
 
             this.cad.email = eEmail.Text;
+            this.cad.comentarios = eComentarios.Text;
             // A null response means success; any non-null response carries an error text for the
             // user. The e-mail is written into cad before this call, so a failed save still leaves
             // the new address on cad.

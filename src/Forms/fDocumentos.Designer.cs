@@ -228,6 +228,7 @@ namespace ZenriVia.Forms
             this.cmbCliente.Size = new System.Drawing.Size(476, 30);
             this.cmbCliente.TabIndex = 60;
             this.cmbCliente.UseSelectable = true;
+            this.cmbCliente.SelectedIndexChanged += new System.EventHandler(this.cmbCliente_SelectedIndexChanged);
             // 
             // fDocumentos
             // 

@@ -18,7 +18,7 @@ namespace ZenriVia.Forms {
             tbControle.SelectTab(0);
             cmbTipoLayout.Items.AddRange(ImportacaoFaltas.TipoArquivo);
             cmbTipoLayoutConf.Items.AddRange(ImportacaoFaltas.TipoArquivo);
-            cmbTipoLayout.SelectedIndex = cmbTipoLayout.Items.IndexOf(Parametros.getUltimoLayoutImportacaoFaltas());
+            cmbTipoLayout.SelectedIndex = cmbTipoLayout.Items.IndexOf(Parametros.getUltimoLayoutImportacaoFaltas() ?? "");
         }
 
         private void cmbTipoLayout_SelectedIndexChanged(object sender, EventArgs e) {
@@ -154,6 +154,8 @@ namespace ZenriVia.Forms {
                 List<ProdutoFalta> listProdutosSemEstoque = new List<ProdutoFalta>();
 
                 Pedido.cabecalhoPedido_.criaPedido(cmbCliente.SelectedValue.ToString(), cmbCliente.Text.ToString(), cmbFilial.SelectedValue.ToString(), cmbFilial.Text.ToString(), ProdutoFalta.codPedidoDoCliente, codPedidoDoCliente);
+                if (Parametros.modoEscolheCondicao)
+                    Pedido.cabecalhoPedido_.gravaCondicaoTemp(TabelaPreco.obterTabelaPrecoPadrao(cmbFilial.SelectedValue.ToString()));
             
 
                 ProgressBar.Maximum = produtos.Count;
@@ -186,7 +188,7 @@ namespace ZenriVia.Forms {
                             fpedido.insereItem(p.qnt, 0);
 
                             //Add qntPedida na temp, uma vez que insereItem(qnt), insere ja com o preco da tabela (NAO COM O PRECO PREENCHIDO NA LISTA)
-                            Pedido.cabecalhoPedido_.addItemTempQntPedidaImportacao(p.idProduto, qntPedida);
+                            Pedido.cabecalhoPedido_.addItemTempQntPedidaImportacao(dtProduto.Rows[0]["produtoId"].ToString(), qntPedida);
 
                         } else {
                             listProdutosSemEstoque.Add(p);

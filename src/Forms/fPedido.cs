@@ -297,6 +297,10 @@ namespace ZenriVia.Forms
                         {
                             insereItem(qnt, e.RowIndex);
                         }
+                        else
+                        {
+                            deleteItem(e.RowIndex);
+                        }
                     }
                  
                 }
@@ -448,6 +452,8 @@ namespace ZenriVia.Forms
 
                 setGridVal(RowIndex,"colQuantidade", qnt.ToString());
                 setGridVal(RowIndex, "colValorLiquido", valorLiquido.ToString("N2"));
+                setGridVal(RowIndex, "colValorST", valorST.ToString("N4"));
+                setGridVal(RowIndex, "colValorLiquidoComST", (valorLiquido + valorST).ToString("N2"));
                 setGridVal(RowIndex, "colTotalItem", valorTotal.ToString("N2"));
 
                 listTotalPedidoTemp();
@@ -645,6 +651,9 @@ namespace ZenriVia.Forms
                     {
 
                     valorLiquido = Convert.ToDouble(tpp.precoProduto);
+                    int qntCarrinho;
+                    int.TryParse(getGridVal(e.RowIndex, "colQuantidadeComprada").ToString(), out qntCarrinho);
+                    double descontoFaixa = -1;
                     bool controlador = true;
                     double quantidade = 0;
                     double.TryParse(tpp.quantidade1.Trim(),out quantidade);
@@ -658,24 +667,32 @@ namespace ZenriVia.Forms
                     if (quantidade > 0)
                     {
                         strPercentual = strPercentual + "\n" + tpp.quantidade2 + " - " + Convert.ToDouble(tpp.percentualDesconto2).ToString("N2") + "%";
+                        if (qntCarrinho >= quantidade)
+                            descontoFaixa = Convert.ToDouble(tpp.percentualDesconto2);
                         controlador = false;
                     }
                     double.TryParse(tpp.quantidade3.Trim(), out quantidade);
                     if (quantidade > 0)
                     {
                         strPercentual = strPercentual + "\n" + tpp.quantidade3 + " - " + Convert.ToDouble(tpp.percentualDesconto3).ToString("N2") + "%";
+                        if (qntCarrinho >= quantidade)
+                            descontoFaixa = Convert.ToDouble(tpp.percentualDesconto3);
                         controlador = false;
                     }
                     double.TryParse(tpp.quantidade4.Trim(), out quantidade);
                     if (quantidade > 0)
                     {
                         strPercentual = strPercentual + "\n" + tpp.quantidade4 + " - " + Convert.ToDouble(tpp.percentualDesconto4).ToString("N2") + "%";
+                        if (qntCarrinho >= quantidade)
+                            descontoFaixa = Convert.ToDouble(tpp.percentualDesconto4);
                         controlador = false;
                     }
                     double.TryParse(tpp.quantidade5.Trim(), out quantidade);
                     if (quantidade > 0)
                     {
                         strPercentual = strPercentual + "\n" + tpp.quantidade5 + " - " + Convert.ToDouble(tpp.percentualDesconto5).ToString("N2") + "%";
+                        if (qntCarrinho >= quantidade)
+                            descontoFaixa = Convert.ToDouble(tpp.percentualDesconto5);
                         controlador = false;
                     }
                     if(controlador)
@@ -683,6 +700,10 @@ namespace ZenriVia.Forms
                         strPercentual = Convert.ToDouble(tpp.percentualDesconto1).ToString("N2") + "%";
                     }
 
+                    if (descontoFaixa >= 0)
+                        valorLiquido = Convert.ToDouble(tpp.precoProduto) - ((Convert.ToDouble(tpp.precoProduto) * descontoFaixa) / 100);
+                    else
+                        descontoFaixa = Convert.ToDouble(tpp.percentualDesconto1);
                     strValorLiquido = valorLiquido.ToString("N2");
 
                     if (valorST == 0)
@@ -693,7 +714,7 @@ namespace ZenriVia.Forms
                             case Parametros.tpIntegracao.Galrizo:
                                 valorST = SubstituicaoTributaria.GalrizoCalcularValorSTProduto(
                                     Convert.ToDouble(tpp.precoProduto),
-                                    Convert.ToDouble(tpp.percentualDesconto1),
+                                    descontoFaixa,
                                     Convert.ToDouble(strValorLiquido),
                                     IPI,
                                     Pedido.cabecalhoPedido_.cliClassificaoFiscal,
@@ -959,10 +980,17 @@ namespace ZenriVia.Forms
                                 {
                                     valorLiquido = Convert.ToDouble(tpp.precoProduto);
                                     double quantidade = 0;
+                                    double descontoFaixa = Convert.ToDouble(tpp.percentualDesconto1);
+                                    string[,] faixas = { { tpp.quantidade1, tpp.percentualDesconto1 }, { tpp.quantidade2, tpp.percentualDesconto2 }, { tpp.quantidade3, tpp.percentualDesconto3 }, { tpp.quantidade4, tpp.percentualDesconto4 }, { tpp.quantidade5, tpp.percentualDesconto5 } };
+                                    for (int fx = 0; fx < 5; fx++)
+                                    {
+                                        if (double.TryParse(faixas[fx, 0].Trim(), out quantidade) && quantidade > 0 && qnt >= quantidade)
+                                            descontoFaixa = Convert.ToDouble(faixas[fx, 1]);
+                                    }
                                     double.TryParse(tpp.quantidade1.Trim(), out quantidade);
                                     if (quantidade > 0)
                                     {
-                                        valorLiquido = Convert.ToDouble(tpp.precoProduto) - ((Convert.ToDouble(tpp.precoProduto) * Convert.ToDouble(tpp.percentualDesconto1)) / 100);
+                                        valorLiquido = Convert.ToDouble(tpp.precoProduto) - ((Convert.ToDouble(tpp.precoProduto) * descontoFaixa) / 100);
                                     }
 
                                     strValorLiquido = valorLiquido.ToString("N2");
@@ -972,7 +1000,7 @@ namespace ZenriVia.Forms
                                         case Parametros.tpIntegracao.Galrizo:
                                             valorST = SubstituicaoTributaria.GalrizoCalcularValorSTProduto(
                                                 Convert.ToDouble(tpp.precoProduto),
-                                                Convert.ToDouble(tpp.percentualDesconto1),
+                                                descontoFaixa,
                                                 Convert.ToDouble(strValorLiquido),
                                                 ipi,
                                                 Pedido.cabecalhoPedido_.cliClassificaoFiscal,

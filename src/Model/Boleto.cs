@@ -587,6 +587,8 @@ namespace ZenriVia.Model
                 dataReader.Close();
                 cmd.Dispose();
 
+                // Sorted by due date after decrypting: the stored dates are ciphertext.
+                retorno.Sort((a, b) => DateTime.ParseExact(a.Vencimento, "dd/MM/yyyy", null).CompareTo(DateTime.ParseExact(b.Vencimento, "dd/MM/yyyy", null)));
                 return retorno;
             }
             catch (Exception ex)

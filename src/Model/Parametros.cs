@@ -257,19 +257,23 @@ namespace ZenriVia.Model
                 SQLiteCommand cmd = new SQLiteCommand(MySqLite.getConn());
                 String sql =
                             " UPDATE Boleto SET " +
-                            " clienteCep = '00000000', " +
-                            " empresaCpfCnpj = '11111111000111', " +
-                            " empresaDescricao = 'DEMO SOLUCOES', " +
-                            " empresaLogradouro = 'RUA EXEMPLO N100', " +
-                            " empresaUf = 'GO', " +
-                            " clienteRazaoSocial = 'EXEMPLO TECNOLOGIA', " +
-                            " clienteLogradouro = 'RUA EXEMPLO N 100', " +
-                            " clienteUF = 'GO', " +
-                            " clienteCidade = 'GOIANIA', " +
-                            " clienteCPFCNPJ = '22222222000122' ";
+                            " clienteCep = ?, " +
+                            " empresaCpfCnpj = ?, " +
+                            " empresaDescricao = ?, " +
+                            " empresaLogradouro = ?, " +
+                            " empresaUf = ?, " +
+                            " clienteRazaoSocial = ?, " +
+                            " clienteLogradouro = ?, " +
+                            " clienteUF = ?, " +
+                            " clienteCidade = ?, " +
+                            " clienteCPFCNPJ = ? ";
 
                 cmd.CommandText = sql;
+                // Boleto columns are stored encrypted, as processaListaBoletos writes them.
+                foreach (String valor in new String[] { "00000000", "11111111000111", "DEMO SOLUCOES", "RUA EXEMPLO N100", "GO", "EXEMPLO TECNOLOGIA", "RUA EXEMPLO N 100", "GO", "GOIANIA", "22222222000122" })
+                    cmd.Parameters.AddWithValue(null, System.Text.Encoding.Default.GetString(Cripto.EncryptStringToBytes_Aes(valor)));
                 cmd.ExecuteNonQuery();
+                cmd.Parameters.Clear();
 
                 sql =
                             " UPDATE Cliente SET " +

@@ -412,7 +412,7 @@ namespace ZenriVia.Model
                         if (Convert.ToInt32(prod.quantidade) >= qtdeAUX && qtdeAUX > 0)
                             prod.desconto = Convert.ToDouble(tpp.percentualDesconto5).ToString("N2") + "%";
 
-                        valorLiquido = Convert.ToDouble(tpp.precoProduto) - (Convert.ToDouble(tpp.precoProduto) * Convert.ToDouble(tpp.percentualDesconto1) / 100);
+                        valorLiquido = Convert.ToDouble(tpp.precoProduto) - (Convert.ToDouble(tpp.precoProduto) * Convert.ToDouble(prod.desconto.Replace('%', ' ').Trim()) / 100);
                         prod.valorLiquido = valorLiquido.ToString("N2");
                         if (valorST == 0)
                         {

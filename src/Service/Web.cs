@@ -250,7 +250,7 @@ namespace ZenriVia.Service
             catch (Exception e)
             {
                 ERROMSG = e.Message;
-                return null;
+                return new RespostaWeb() { error = e.Message };
             }
         }
 

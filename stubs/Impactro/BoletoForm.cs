@@ -61,7 +61,18 @@ namespace Impactro.WindowsControls
         {
             if (codigoBarras == null)
                 return false;
-            Desenha(g, 40, 40);
+            // Drawn on a 300 dpi image first: Mono's print graphics scale text and lines differently.
+            using (Bitmap imagem = new Bitmap(1920, 1200))
+            {
+                imagem.SetResolution(300, 300);
+                using (Graphics b = Graphics.FromImage(imagem))
+                {
+                    b.Clear(Color.White);
+                    b.ScaleTransform(3, 3);
+                    Desenha(b, 0, 0);
+                }
+                g.DrawImage(imagem, 40, 40, 640, 400);
+            }
             return true;
         }
 

@@ -253,7 +253,7 @@ namespace OrderPortal
             JsonObject cad = new JsonObject
             {
                 ["id"] = Txt(c, "id"), ["empresaId"] = null, ["dataAlteracao"] = "", ["dataCadastro"] = null,
-                ["razaoSocial"] = Txt(c, "razaoSocial"), ["nomeFantasia"] = Txt(c, "fantasia"), ["cpfCnpj"] = c == null ? cnpj : Txt(c, "cpfCnpj"),
+                ["razaoSocial"] = Txt(c ?? Ler("cadastroPublico").AsArray().FirstOrDefault(x => Digitos(Txt(x, "cpfCnpj")) == Digitos(cnpj)), "razaoSocial"), ["nomeFantasia"] = Txt(c, "fantasia"), ["cpfCnpj"] = c == null ? cnpj : Txt(c, "cpfCnpj"),
                 ["inscricaoEstadual"] = Txt(c, "inscricaoEstadual"), ["telefone"] = Txt(c, "telefone"), ["email"] = Txt(c, "email"), ["moduloId"] = "1",
                 ["emStatusCliente"] = c == null ? "NAO_CADASTRADO" : "APROVADO", ["celular"] = Txt(c, "celular"), ["possuiCrf"] = null, ["possuiSivisa"] = null
             };

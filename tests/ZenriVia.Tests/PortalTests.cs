@@ -74,10 +74,11 @@ namespace ZenriVia.Tests
                 Assert.Contains(boletos, b => b.Banco != null && b.boleto.banco == "033");
                 Assert.Equal(500, Model.Estoque.getEstoque("1", "1001"));
 
-                // With the stand-in unreachable the panel shows the error and Voltar still works.
-                Web.URL = "http://127.0.0.1:1";
-                string erro = Sincroniza(principal);
-                Assert.StartsWith("Erro - ", erro.Replace("Impossível Fazer Login no Sistema.", "Erro - login"));
+                // A step the stand-in fails stops the sync with its error; Voltar still works.
+                string fabricantes = System.IO.Path.Combine(Portal.Dados, "fabricante.json");
+                System.IO.File.Move(fabricantes, fabricantes + ".x");
+                try { Assert.StartsWith("Erro - Erro getFabricante()", Sincroniza(principal)); }
+                finally { System.IO.File.Move(fabricantes + ".x", fabricantes); }
                 Tela.Clica(Tela.Painel<fConexao>(), "btnVoltar_Click");
                 Assert.Null(Tela.Painel<fConexao>());
             }

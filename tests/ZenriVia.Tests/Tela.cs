@@ -124,6 +124,11 @@ namespace ZenriVia.Tests
             }
         }
 
+        public static string Dados
+        {
+            get { return Path.Combine(Ambiente.Pasta, "portal"); }
+        }
+
         static string raiz()
         {
             string d = AppDomain.CurrentDomain.BaseDirectory;
@@ -135,7 +140,7 @@ namespace ZenriVia.Tests
         static void inicia()
         {
             string r = raiz();
-            string dados = Path.Combine(Ambiente.Pasta, "portal");
+            string dados = Dados;
             copia(Path.Combine(r, "stubs", "OrderPortal", "data"), dados);
             var l = new TcpListener(System.Net.IPAddress.Loopback, 0);
             l.Start();

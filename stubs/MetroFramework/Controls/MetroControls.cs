@@ -110,6 +110,11 @@ namespace MetroFramework.Controls
 
     public class MetroComboBox : ComboBox
     {
+        public MetroComboBox()
+        {
+            DropDownStyle = ComboBoxStyle.DropDownList;
+        }
+
         public bool DisplayFocus { get; set; }
         public string PromptText { get; set; }
         public bool UseSelectable { get; set; }
