@@ -81,16 +81,14 @@ namespace ZenriVia.Service
             }
             catch (WebException e)
             {
-                using (StreamReader reader = new StreamReader(e.Response.GetResponseStream()))
-                {
-                    String text = reader.ReadToEnd();
-                    throw new ApplicationException(text);
-                }
+                // fValidaCNPJ takes null as a failed lookup and shows ERROMSG.
+                ERROMSG = e.Response == null ? e.Message : new StreamReader(e.Response.GetResponseStream()).ReadToEnd();
+                return null;
             }
             catch (Exception e)
             {
                 ERROMSG = e.Message;
-                throw new Exception(e.Message);
+                return null;
             }
         }
 

@@ -78,6 +78,12 @@ namespace ZenriVia.Tests
                 Tela.Clica(fPrincipal.flogin, "btnCadastro_Click");
                 var v = Tela.Painel<fValidaCNPJ>();
                 texto(v, "eCnpj", "34567890000130");
+                // A failed lookup shows the error and leaves the panel open.
+                Web.URL = "http://127.0.0.1:1";
+                Tela.Clica(v, "btnPesquisaCnpj_Click");
+                Assert.Contains("ConnectFailure", Tela.Mensagens.Last());
+                Web.URL = Portal.Url;
+                texto(v, "eCnpj", "34567890000130");
                 Tela.Clica(v, "btnPesquisaCnpj_Click");
                 var ex = Tela.Painel<fCadastroEmailClienteExistente>();
                 Assert.Equal("Farmácia Alfa Ltda", Tela.Campo<Control>(ex, "eRazaoSocial").Text);
