@@ -310,6 +310,23 @@ namespace ZenriVia.Forms
                 MetroMessageBox.Show(fPrincipal.fprincipal, ex.Message, "Erro gridProdutos_CellEndEdit()", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
+
+        /// <summary>
+        /// Discount of the highest tier the quantity reaches; tier 1's when it reaches none.
+        /// </summary>
+        private static double descontoFaixaAtingida(TabelaPrecoProduto tpp, double qnt)
+        {
+            double desconto = Convert.ToDouble(tpp.percentualDesconto1);
+            string[,] faixas = { { tpp.quantidade1, tpp.percentualDesconto1 }, { tpp.quantidade2, tpp.percentualDesconto2 }, { tpp.quantidade3, tpp.percentualDesconto3 }, { tpp.quantidade4, tpp.percentualDesconto4 }, { tpp.quantidade5, tpp.percentualDesconto5 } };
+            double quantidade;
+            for (int f = 0; f < 5; f++)
+            {
+                if (double.TryParse(faixas[f, 0].Trim(), out quantidade) && quantidade > 0 && qnt >= quantidade)
+                    desconto = Convert.ToDouble(faixas[f, 1]);
+            }
+            return desconto;
+        }
+
         private void deleteItem(int RowIndex)
         {
             try
@@ -653,7 +670,7 @@ namespace ZenriVia.Forms
                     valorLiquido = Convert.ToDouble(tpp.precoProduto);
                     int qntCarrinho;
                     int.TryParse(getGridVal(e.RowIndex, "colQuantidadeComprada").ToString(), out qntCarrinho);
-                    double descontoFaixa = -1;
+                    double descontoFaixa = descontoFaixaAtingida(tpp, qntCarrinho);
                     bool controlador = true;
                     double quantidade = 0;
                     double.TryParse(tpp.quantidade1.Trim(),out quantidade);
@@ -667,32 +684,24 @@ namespace ZenriVia.Forms
                     if (quantidade > 0)
                     {
                         strPercentual = strPercentual + "\n" + tpp.quantidade2 + " - " + Convert.ToDouble(tpp.percentualDesconto2).ToString("N2") + "%";
-                        if (qntCarrinho >= quantidade)
-                            descontoFaixa = Convert.ToDouble(tpp.percentualDesconto2);
                         controlador = false;
                     }
                     double.TryParse(tpp.quantidade3.Trim(), out quantidade);
                     if (quantidade > 0)
                     {
                         strPercentual = strPercentual + "\n" + tpp.quantidade3 + " - " + Convert.ToDouble(tpp.percentualDesconto3).ToString("N2") + "%";
-                        if (qntCarrinho >= quantidade)
-                            descontoFaixa = Convert.ToDouble(tpp.percentualDesconto3);
                         controlador = false;
                     }
                     double.TryParse(tpp.quantidade4.Trim(), out quantidade);
                     if (quantidade > 0)
                     {
                         strPercentual = strPercentual + "\n" + tpp.quantidade4 + " - " + Convert.ToDouble(tpp.percentualDesconto4).ToString("N2") + "%";
-                        if (qntCarrinho >= quantidade)
-                            descontoFaixa = Convert.ToDouble(tpp.percentualDesconto4);
                         controlador = false;
                     }
                     double.TryParse(tpp.quantidade5.Trim(), out quantidade);
                     if (quantidade > 0)
                     {
                         strPercentual = strPercentual + "\n" + tpp.quantidade5 + " - " + Convert.ToDouble(tpp.percentualDesconto5).ToString("N2") + "%";
-                        if (qntCarrinho >= quantidade)
-                            descontoFaixa = Convert.ToDouble(tpp.percentualDesconto5);
                         controlador = false;
                     }
                     if(controlador)
@@ -700,10 +709,8 @@ namespace ZenriVia.Forms
                         strPercentual = Convert.ToDouble(tpp.percentualDesconto1).ToString("N2") + "%";
                     }
 
-                    if (descontoFaixa >= 0)
+                    if (descontoFaixa != Convert.ToDouble(tpp.percentualDesconto1))
                         valorLiquido = Convert.ToDouble(tpp.precoProduto) - ((Convert.ToDouble(tpp.precoProduto) * descontoFaixa) / 100);
-                    else
-                        descontoFaixa = Convert.ToDouble(tpp.percentualDesconto1);
                     strValorLiquido = valorLiquido.ToString("N2");
 
                     if (valorST == 0)
@@ -980,13 +987,7 @@ namespace ZenriVia.Forms
                                 {
                                     valorLiquido = Convert.ToDouble(tpp.precoProduto);
                                     double quantidade = 0;
-                                    double descontoFaixa = Convert.ToDouble(tpp.percentualDesconto1);
-                                    string[,] faixas = { { tpp.quantidade1, tpp.percentualDesconto1 }, { tpp.quantidade2, tpp.percentualDesconto2 }, { tpp.quantidade3, tpp.percentualDesconto3 }, { tpp.quantidade4, tpp.percentualDesconto4 }, { tpp.quantidade5, tpp.percentualDesconto5 } };
-                                    for (int fx = 0; fx < 5; fx++)
-                                    {
-                                        if (double.TryParse(faixas[fx, 0].Trim(), out quantidade) && quantidade > 0 && qnt >= quantidade)
-                                            descontoFaixa = Convert.ToDouble(faixas[fx, 1]);
-                                    }
+                                    double descontoFaixa = descontoFaixaAtingida(tpp, qnt);
                                     double.TryParse(tpp.quantidade1.Trim(), out quantidade);
                                     if (quantidade > 0)
                                     {
