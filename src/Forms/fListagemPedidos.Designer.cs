@@ -91,8 +91,8 @@ namespace ZenriVia.Forms
             coluna("fabricanteNome", "Fabricante"),
             coluna("quantidadeComprada", "Qnt. Comprada"),
             coluna("quantidadefaturada", "Qnt. Faturada"),
-            coluna("valor", "Preço"),
-            coluna("valorLiquido", "Valor Líquido"),
+            coluna("valor", "Valor Líquido"),
+            coluna("valorLiquido", "Valor Líq + ST"),
             coluna("valorST", "Valor ST"),
             coluna("valorTotal", "Total")});
             this.gridItens.Location = new System.Drawing.Point(23, 398);

@@ -851,22 +851,22 @@ namespace ZenriVia.Forms
                 if (tpCondId != Pedido.cabecalhoPedido_.tabelaPreco_id)
                 {
                     TabelaPreco tp = TabelaPreco.getTabelaPreco(Pedido.cabecalhoPedido_.empresa_id, tpCondId);
+                    // The items are listed under the condition that priced them, before it changes.
+                    DataTable dt = Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_, "", true, 1);
 
                     Pedido.cabecalhoPedido_.gravaCondicaoTemp(tp);
-                    recalculaPedido();
+                    recalculaPedido(dt);
                 }
                
             }
         }
-        private void recalculaPedido()
+        private void recalculaPedido(DataTable dt)
         {
             try
             {
                 panelPesquisa.Visible = true;
                 lblLog.Text = "Recalculando";
                 panelPesquisa.Refresh();
-
-                DataTable dt = Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_, "", true, 1);
 
                 for (int r = 0; r < dt.Rows.Count; r++)
                 {
@@ -876,6 +876,9 @@ namespace ZenriVia.Forms
                         Pedido.cabecalhoPedido_.delItemTemp(codProduto);
                      
                         gridProdutos.DataSource = Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_, codProduto, false,0);
+                        // An item the new condition does not price is not listed: it leaves the order.
+                        if (gridProdutos.Rows.Count == 0)
+                            continue;
                         int estoque;
                             estoque=Estoque.getEstoque(Pedido.cabecalhoPedido_.empresa_id.ToString(),codProduto);
                             int.TryParse(estoque.ToString(), out estoque);

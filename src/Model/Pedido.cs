@@ -615,12 +615,12 @@ namespace ZenriVia.Model
             {
                 string sql, qnt="0";
                 SQLiteCommand cmd = new SQLiteCommand(Banco.MySqLite.getConn());
-                sql = @" SELECT * FROM itempedidotempQntPedidaImportada WHERE idProduto = ?";
+                sql = @" SELECT * FROM itempedidotempQntPedidaImportada WHERE idProduto = ? AND id = ?";
                 cmd.CommandText = sql;
                 cmd.Parameters.AddWithValue("idProduto", produto_id);
+                cmd.Parameters.AddWithValue("id", id);
                 SQLiteDataReader dtr = cmd.ExecuteReader();
-                // With several rows for the same product, the last one read wins. Rows from
-                // earlier orders share the lookup, because the query filters only by product.
+                // With several rows for the same product in this order, the last one read wins.
                 while (dtr.Read())
                 {
                     qnt = dtr["qnt"].ToString();
@@ -1375,10 +1375,8 @@ namespace ZenriVia.Model
                         int qnt = Convert.ToInt32(cabecalhoPedido_.getItemTempQntPedidaImportacao(dtrItens["produto_id"].ToString()));
                         qnt -= Convert.ToInt32(dtrItens["quantidadeComprada"].ToString());
                         // Item record "2": product code zero-padded to 14, bought quantity to 5,
-                        // missing quantity to 5, then reason "04" and 30 spaces. "N0" adds the
-                        // culture's group separator from 1000 upward, which makes that field
-                        // longer.
-                        layoutFaltas += "2" + dtrItens["produto_id"].ToString().PadLeft(14, '0') + dtrItens["quantidadeComprada"].ToString().PadLeft(5, '0') + qnt.ToString("N0").PadLeft(5, '0') + "04" + "".PadLeft(30, ' ') + "\n";
+                        // missing quantity to 5, then reason "04" and 30 spaces.
+                        layoutFaltas += "2" + dtrItens["produto_id"].ToString().PadLeft(14, '0') + dtrItens["quantidadeComprada"].ToString().PadLeft(5, '0') + qnt.ToString().PadLeft(5, '0') + "04" + "".PadLeft(30, ' ') + "\n";
                     }
                 }
 

@@ -228,7 +228,7 @@ namespace OrderPortal
                 parcial |= faturada < qtd;
                 itens.Add(new JsonObject
                 {
-                    ["pedidoId"] = id.ToString(), ["produtoId"] = produto, ["quantidade"] = qtd, ["quantidadeFaturada"] = faturada,
+                    ["pedidoId"] = id.ToString(), ["produtoId"] = produto, ["quantidade"] = faturada,
                     ["valor"] = Num(it["valorLiquidoItem"]), ["valorST"] = Num(it["valorSt"])
                 });
             }

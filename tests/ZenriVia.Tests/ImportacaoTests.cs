@@ -120,7 +120,7 @@ namespace ZenriVia.Tests
             foreach (string d in new[] { pedidos, retornos, dicionario })
                 Directory.CreateDirectory(d);
             string ped = Path.Combine(pedidos, "000101.ped");
-            File.WriteAllLines(ped, new[] { "1" + new string('0', 21) + "PED000000077", "200000000001001 00600", "200000000001007 00003", "200000000009999 00001" });
+            File.WriteAllLines(ped, new[] { "1" + new string('0', 21) + "PED000000077", "200000000001001 01600", "200000000001007 00003", "200000000009999 00001" });
             try
             {
                 fPrincipal principal = PortalTests.Entra();
@@ -149,7 +149,11 @@ namespace ZenriVia.Tests
                 Tela.Clica(painel, "btnimportarArquivo_Click");
                 Assert.Equal("1", Tela.Campo<Control>(Tela.Painel<fResultadoImportacaoArquivo>(), "lblSemCadastro").Text);
 
+                // 1005 is added by hand; an earlier import's row for it belongs to another order.
+                executa("INSERT INTO itempedidotempQntPedidaImportada (id, idProduto, qnt) VALUES ('cancelado', '1005', '10')");
                 Tela.Clica(principal, "mtNovoPedido_Click");
+                Tela.Clica(Tela.Painel<fPedido>(), "btnPesquisar_Click");
+                PedidoTests.digita(Tela.Painel<fPedido>(), "1005", "3");
                 Tela.Clica(Tela.Painel<fPedido>(), "btnEnviarPedido_Click");
                 fTotalPedido total = Tela.Painel<fTotalPedido>();
                 total.cmbPrazo.SelectedIndex = 0;
@@ -157,10 +161,10 @@ namespace ZenriVia.Tests
                 Tela.Clica(total, "btnEnviarPedido_Click");
                 Tela.Espera(() => Tela.Mensagens.Contains("Pedido enviado com sucesso!"));
 
-                // Bought 500 of the 600 asked (stock), 100 missing; 1007 has no stock.
+                // Bought 500 of the 1600 asked (stock), 1100 missing; 1005 was not asked; 1007 has no stock.
                 string[] ret = File.ReadAllText(Path.Combine(retornos, "000101.ret")).Split('\n');
                 Assert.StartsWith("1000101", ret[0]);
-                Assert.Equal(new[] { "200000000001001005000010004", "200000000001007000030000302", "3PED000000077" },
+                Assert.Equal(new[] { "200000000001001005000110004", "20000000000100500003000-304", "200000000001007000030000302", "3PED000000077" },
                     ret.Skip(1).Select(l => l.TrimEnd()));
             }
             finally

@@ -80,12 +80,12 @@ namespace ZenriVia.Tests
         //   own = (18.70 - 0.935) * 12% = 2.1318; retained = (32.40 - 0.935) * 1.23 * 18% = 6.966351;
         //   ST = 6.966351 - 2.1318 = 4.834551 -> 4.8346.
         // Belletia, 1004 (MED, no discount): rule 20/MED: debit M = PMC 21.90 * 18% = 3.942,
-        //   credit L = 12.30 * 12% = 1.476; ST = 2.466.
+        //   credit L = 12.30 * 12% = 1.476; refund share PMC 21.90 * 5% = 1.095; ST = 3.561.
         // Jalderel, 1009 (PERF, 6 units: first tier, 0%): rule 20/PERF branch 1: debit B = 19.50 * 17% = 3.315,
         //   credit L = 19.50 * 12% = 2.34; ST = 0.975.
         [Theory]
         [InlineData("Galrizo", "SbtGalrizoTributacaoPrecoBase", "1003", "Amoxicilina", 5, 4.8346)]
-        [InlineData("Belletia", "SbtBelletia", "1004", "Losartana", 10, 2.466)]
+        [InlineData("Belletia", "SbtBelletia", "1004", "Losartana", 10, 3.561)]
         [InlineData("Jalderel", "SbtJalderel", "1009", "Shampoo", 6, 0.975)]
         public void ValorSTSegueOTipoDeIntegracaoDaTelaAoPedidoEnviado(string tipo, string tabela, string produto, string nome, int qnt, double st)
         {

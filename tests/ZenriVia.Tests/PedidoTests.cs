@@ -73,7 +73,7 @@ namespace ZenriVia.Tests
         }
 
         /// <summary>Types a quantity in the "Qnt" cell of a product's row.</summary>
-        static void digita(fPedido p, string codigo, string qnt)
+        internal static void digita(fPedido p, string codigo, string qnt)
         {
             int r = linha(p, codigo);
             p.setGridVal(r, "colQuantidade", qnt);
@@ -277,10 +277,13 @@ namespace ZenriVia.Tests
                 digita(p, "1001", "10");
                 Assert.Equal("8,63", celula(p, "1001", "colValorLiquido"));
                 string totalPadrao = total(p);
+                // 1008 is priced by table 1 only: the switch takes it out of the order.
+                digita(p, "1008", "1");
 
                 escolhe(condicao, "Tabela Especial Alfa");
                 Tela.Bombeia(300);
                 Assert.Equal(3, Pedido.cabecalhoPedido_.tabelaPreco_id);
+                Assert.Equal("1001", sql("SELECT group_concat(produto_id) FROM itempedidotemp"));
                 Assert.NotEqual(totalPadrao, total(p));
                 Assert.Equal("8,29", celula(p, "1001", "colValorLiquido"));
 

@@ -161,6 +161,10 @@ namespace ZenriVia.ST.Belletia
                     structSbtBelletia.id = integerValue;
 
 
+                    double.TryParse(r["perRessarext"].ToString(), out doubleValue);
+                    structSbtBelletia.perRessarext = doubleValue;
+
+
                 }
 
                 r.Close();

@@ -91,6 +91,18 @@ namespace MetroFramework.Controls
             lblWaterMark.TextAlign = TextAlign == HorizontalAlignment.Center ? ContentAlignment.MiddleCenter : TextAlign == HorizontalAlignment.Right ? ContentAlignment.MiddleRight : ContentAlignment.MiddleLeft;
         }
 
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            // Mono wraps a multiline text at the width the box had when the text was set; the
+            // designer sets it before the size, so it is wrapped again at the real width.
+            if (Multiline && WordWrap)
+            {
+                WordWrap = false;
+                WordWrap = true;
+            }
+        }
+
         protected override void OnTextChanged(EventArgs e)
         {
             Atualiza();
