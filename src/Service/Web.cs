@@ -53,7 +53,7 @@ namespace ZenriVia.Service
                 }         
                 return false;
             }
-            catch (WebException e)
+            catch (WebException e) when (e.Response != null)
             {
                 using (StreamReader reader = new StreamReader(e.Response.GetResponseStream()))
                 {
@@ -241,7 +241,7 @@ namespace ZenriVia.Service
                 }
                 postParameters.Add("strRequest", data);
                 String r = "Someone";
-                Web.MultipartFormDataPost(URL + "/open/cadastro/save", r, postParameters);
+                Web.MultipartFormDataPost(URL + "/open/cadastro/save", r, postParameters).Close();
 
                 return null;
             }
@@ -320,7 +320,7 @@ namespace ZenriVia.Service
                 }
                 postParameters.Add("strRequest", data);
                 String r = "Someone";
-                Web.MultipartFormDataPost(URL + "/api/cliente/atualizar/documentos", r, postParameters);
+                Web.MultipartFormDataPost(URL + "/api/cliente/atualizar/documentos", r, postParameters).Close();
 
                 return null;
             }
@@ -470,15 +470,15 @@ namespace ZenriVia.Service
                 client.Headers.Add(HttpRequestHeader.Authorization, "Bearer " + token);
                 client.Headers.Add("content-type", "application/json");
 
-                byte[] result = client.UploadData(URL + "/api/pedidoTemp/enviar", "POST", System.Text.Encoding.Default.GetBytes(data));
-                String resresult = System.Text.Encoding.Default.GetString(result);
+                byte[] result = client.UploadData(URL + "/api/pedidoTemp/enviar", "POST", System.Text.Encoding.UTF8.GetBytes(data));
+                String resresult = System.Text.Encoding.UTF8.GetString(result);
                 MemoryStream ms2 = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(resresult));
 
                 serializer = new DataContractJsonSerializer(typeof(PedidoDTO));
                 PedidoDTO pedresult = (PedidoDTO)serializer.ReadObject(ms2);
                 return pedresult;
             }
-            catch (WebException e)
+            catch (WebException e) when (e.Response != null)
             {
                 StreamReader sr = new StreamReader(e.Response.GetResponseStream());
                 string text = sr.ReadToEnd();
@@ -522,15 +522,15 @@ namespace ZenriVia.Service
                 client.Headers.Add(HttpRequestHeader.Authorization, "Bearer " + token);
                 client.Headers.Add("content-type", "application/json");
 
-                byte[] result = client.UploadData(URL + "/api/pedidoTemp/enviar", "POST", System.Text.Encoding.Default.GetBytes(data));
-                String resresult = System.Text.Encoding.Default.GetString(result);
+                byte[] result = client.UploadData(URL + "/api/pedidoTemp/enviar", "POST", System.Text.Encoding.UTF8.GetBytes(data));
+                String resresult = System.Text.Encoding.UTF8.GetString(result);
                 MemoryStream ms2 = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(resresult));
 
                 serializer = new DataContractJsonSerializer(typeof(PedidoDTOroot));
                 PedidoDTOroot pedresult = (PedidoDTOroot)serializer.ReadObject(ms2);
                 return pedresult;
             }
-            catch (WebException e)
+            catch (WebException e) when (e.Response != null)
             {
                 StreamReader sr = new StreamReader(e.Response.GetResponseStream());
                 string text = sr.ReadToEnd();
@@ -562,7 +562,7 @@ namespace ZenriVia.Service
                 List<Empresa> empresas = serializer.ReadObject(resStream) as List<Empresa>;
                 Empresa.processaListaEmpresas(empresas);
             }
-            catch (WebException e)
+            catch (WebException e) when (e.Response != null)
             {
                 using (StreamReader reader = new StreamReader(e.Response.GetResponseStream()))
                 {
@@ -588,7 +588,7 @@ namespace ZenriVia.Service
                 List<Cliente> clientes = serializer.ReadObject(resStream) as List<Cliente>;
                 Cliente.processaListaClientes(clientes);
             }
-            catch (WebException e)
+            catch (WebException e) when (e.Response != null)
             {
                 using (StreamReader reader = new StreamReader(e.Response.GetResponseStream()))
                 {
@@ -614,7 +614,7 @@ namespace ZenriVia.Service
                 List<Produto> produtos = serializer.ReadObject(resStream) as List<Produto>;
                 Produto.processaListaProdutos(produtos);
             }
-            catch (WebException e)
+            catch (WebException e) when (e.Response != null)
             {
                 using (StreamReader reader = new StreamReader(e.Response.GetResponseStream()))
                 {
@@ -640,7 +640,7 @@ namespace ZenriVia.Service
                 List<Titulo> titulos = serializer.ReadObject(resStream) as List<Titulo>;
                 Titulo.processaListaTitulos(titulos);
             }
-            catch (WebException e)
+            catch (WebException e) when (e.Response != null)
             {
                 using (StreamReader reader = new StreamReader(e.Response.GetResponseStream()))
                 {
@@ -667,7 +667,7 @@ namespace ZenriVia.Service
                 List<VendedorCliente> vendedorClientes = serializer.ReadObject(resStream) as List<VendedorCliente>;
                 VendedorCliente.processaListaVendedorCliente(vendedorClientes);
             }
-            catch (WebException e)
+            catch (WebException e) when (e.Response != null)
             {
                 using (StreamReader reader = new StreamReader(e.Response.GetResponseStream()))
                 {
@@ -694,7 +694,7 @@ namespace ZenriVia.Service
                 List<Prazo> prazos = serializer.ReadObject(resStream) as List<Prazo>;
                 Prazo.processaListaPrazos(prazos);
             }
-            catch (WebException e)
+            catch (WebException e) when (e.Response != null)
             {
                 using (StreamReader reader = new StreamReader(e.Response.GetResponseStream()))
                 {
@@ -721,7 +721,7 @@ namespace ZenriVia.Service
                 List<TabelaPrecoProduto> clientes = serializer.ReadObject(resStream) as List<TabelaPrecoProduto>;
                 TabelaPrecoProduto.processaListaTabelaPrecoProduto(clientes);
             }
-            catch (WebException e)
+            catch (WebException e) when (e.Response != null)
             {
                 using (StreamReader reader = new StreamReader(e.Response.GetResponseStream()))
                 {
@@ -748,7 +748,7 @@ namespace ZenriVia.Service
                 List<ClienteEmpresa> clienteEmpresas = serializer.ReadObject(resStream) as List<ClienteEmpresa>;
                 ClienteEmpresa.processaListaClienteEmpresa(clienteEmpresas);
             }
-            catch (WebException e)
+            catch (WebException e) when (e.Response != null)
             {
                 using (StreamReader reader = new StreamReader(e.Response.GetResponseStream()))
                 {
@@ -774,7 +774,7 @@ namespace ZenriVia.Service
                 List<Estoque> estoques = serializer.ReadObject(resStream) as List<Estoque>;
                 Estoque.processaListaEstoque(estoques);
             }
-            catch (WebException e)
+            catch (WebException e) when (e.Response != null)
             {
                 using (StreamReader reader = new StreamReader(e.Response.GetResponseStream()))
                 {
@@ -801,7 +801,7 @@ namespace ZenriVia.Service
                 List<ConfiguracaoModulo> cm = serializer.ReadObject(resStream) as List<ConfiguracaoModulo>;
                 ConfiguracaoModulo.processaListaConfiguracaoModulo(cm);
             }
-            catch (WebException e)
+            catch (WebException e) when (e.Response != null)
             {
                 using (StreamReader reader = new StreamReader(e.Response.GetResponseStream()))
                 {
@@ -827,7 +827,7 @@ namespace ZenriVia.Service
                 List<SbtGalrizoTributacao> cm = serializer.ReadObject(resStream) as List<SbtGalrizoTributacao>;
                 SbtGalrizoTributacao.processaListaSbtGalrizoTributacao(cm);
             }
-            catch (WebException e)
+            catch (WebException e) when (e.Response != null)
             {
                 using (StreamReader reader = new StreamReader(e.Response.GetResponseStream()))
                 {
@@ -853,7 +853,7 @@ namespace ZenriVia.Service
                 List<SbtGalrizoTributacaoPrecoBase> cm = serializer.ReadObject(resStream) as List<SbtGalrizoTributacaoPrecoBase>;
                 SbtGalrizoTributacaoPrecoBase.processaListaSbtGalrizoTributacaoPrecoBase(cm);
             }
-            catch (WebException e)
+            catch (WebException e) when (e.Response != null)
             {
                 using (StreamReader reader = new StreamReader(e.Response.GetResponseStream()))
                 {
@@ -879,7 +879,7 @@ namespace ZenriVia.Service
                 List<SbtBelletia> cm = serializer.ReadObject(resStream) as List<SbtBelletia>;
                 SbtBelletia.processaListaSbtBelletia(cm);
             }
-            catch (WebException e)
+            catch (WebException e) when (e.Response != null)
             {
                 using (StreamReader reader = new StreamReader(e.Response.GetResponseStream()))
                 {
@@ -905,7 +905,7 @@ namespace ZenriVia.Service
                 List<SbtJalderel> cm = serializer.ReadObject(resStream) as List<SbtJalderel>;
                 SbtJalderel.processaListaSbtJalderel(cm);
             }
-            catch (WebException e)
+            catch (WebException e) when (e.Response != null)
             {
                 using (StreamReader reader = new StreamReader(e.Response.GetResponseStream()))
                 {
@@ -932,7 +932,7 @@ namespace ZenriVia.Service
                 List<ClienteTabelaPreco> clientes = serializer.ReadObject(resStream) as List<ClienteTabelaPreco>;
                 ClienteTabelaPreco.processaListaClienteTabelaPreco(clientes);
             }
-            catch (WebException e)
+            catch (WebException e) when (e.Response != null)
             {
                 using (StreamReader reader = new StreamReader(e.Response.GetResponseStream()))
                 {
@@ -960,7 +960,7 @@ namespace ZenriVia.Service
                 Fabricante.processaListainitTableFabricante(clientes);
             }
            
-            catch (WebException e)
+            catch (WebException e) when (e.Response != null)
             {
                 using (StreamReader reader = new StreamReader(e.Response.GetResponseStream()))
                 {
@@ -988,7 +988,7 @@ namespace ZenriVia.Service
                 TabelaPreco.processaListaTabelaPreco(clientes);
             }
 
-            catch (WebException e)
+            catch (WebException e) when (e.Response != null)
             {
                 using (StreamReader reader = new StreamReader(e.Response.GetResponseStream()))
                 {
@@ -1015,7 +1015,7 @@ namespace ZenriVia.Service
                 List<ProdutoSugestao> ps = serializer.ReadObject(resStream) as List<ProdutoSugestao>;
                 ProdutoSugestao.processaListaProdutoSugestao(ps);
             }
-            catch (WebException e)
+            catch (WebException e) when (e.Response != null)
             {
                 using (StreamReader reader = new StreamReader(e.Response.GetResponseStream()))
                 {
@@ -1042,7 +1042,7 @@ namespace ZenriVia.Service
                 List<ProdutoClassificacaoFiscal> pcfs = serializer.ReadObject(resStream) as List<ProdutoClassificacaoFiscal>;
                 ProdutoClassificacaoFiscal.processaListaProdutoClassificacaoFiscal(pcfs);
             }
-            catch (WebException e)
+            catch (WebException e) when (e.Response != null)
             {
                 using (StreamReader reader = new StreamReader(e.Response.GetResponseStream()))
                 {
@@ -1068,7 +1068,7 @@ namespace ZenriVia.Service
                 List<ClienteClassificacaoFiscal> pcfs = serializer.ReadObject(resStream) as List<ClienteClassificacaoFiscal>;
                 ClienteClassificacaoFiscal.processaListaClienteClassificacaoFiscal(pcfs);
             }
-            catch (WebException e)
+            catch (WebException e) when (e.Response != null)
             {
                 using (StreamReader reader = new StreamReader(e.Response.GetResponseStream()))
                 {
@@ -1095,7 +1095,7 @@ namespace ZenriVia.Service
                 List<UrlPropagandas> uds = serializer.ReadObject(resStream) as List<UrlPropagandas>;
                 UrlPropagandas.processaListaUrlPropagandas(uds);
             }
-            catch (WebException e)
+            catch (WebException e) when (e.Response != null)
             {
                 using (StreamReader reader = new StreamReader(e.Response.GetResponseStream()))
                 {
@@ -1121,7 +1121,7 @@ namespace ZenriVia.Service
                 List<Boleto> titulos = serializer.ReadObject(resStream) as List<Boleto>;
                 Boleto.processaListaBoletos(titulos);
             }
-            catch (WebException e)
+            catch (WebException e) when (e.Response != null)
             {
                 using (StreamReader reader = new StreamReader(e.Response.GetResponseStream()))
                 {
@@ -1148,7 +1148,7 @@ namespace ZenriVia.Service
                 List<RetornoPedido> titulos = serializer.ReadObject(resStream) as List<RetornoPedido>;
                 RetornoPedido.processaListaRetornoPedido(titulos);
             }
-            catch (WebException e)
+            catch (WebException e) when (e.Response != null)
             {
                 using (StreamReader reader = new StreamReader(e.Response.GetResponseStream()))
                 {
@@ -1174,7 +1174,7 @@ namespace ZenriVia.Service
                 List<RetornoItemPedido> titulos = serializer.ReadObject(resStream) as List<RetornoItemPedido>;
                 RetornoItemPedido.processaListaRetornoItemPedido(titulos);
             }
-            catch (WebException e)
+            catch (WebException e) when (e.Response != null)
             {
                 using (StreamReader reader = new StreamReader(e.Response.GetResponseStream()))
                 {
@@ -1200,7 +1200,7 @@ namespace ZenriVia.Service
                 objRequest.GetResponse();
                 return true;
             }
-            catch (WebException e)
+            catch (WebException e) when (e.Response != null)
             {
                 using (StreamReader reader = new StreamReader(e.Response.GetResponseStream()))
                 {

@@ -259,6 +259,12 @@ namespace ZenriVia.Tests
                 digita(p, "1008", "7");
                 envia(p, "30 dias");
                 Assert.Equal("0", sql("SELECT codigoPedidoEnvio FROM pedido WHERE id = '" + id + "'").ToString());
+
+                // No answer from the server at all: the send shows the network error and returns null.
+                ZenriVia.Service.Web.URL = "http://127.0.0.1:1";
+                try { Assert.Null(ZenriVia.Service.Web.sendPedido(new PedidoDTO(null, "1", "1", 1, null, "", "", id, null, 1, "0", "0"), "x", principal)); }
+                finally { ZenriVia.Service.Web.URL = Portal.Url; }
+                Assert.StartsWith("Impossível  gravar pedido!.\n", Tela.Mensagens.Last());
             }
             finally { Pedido.cabecalhoPedido_.limpaTabelasTemp(); Tela.Fecha(); }
         }
