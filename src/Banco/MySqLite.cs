@@ -122,13 +122,17 @@ namespace ZenriVia.Banco
         /// </summary>
         public static bool importaTabelaDeConexao(string tableName)
         {
+            SQLiteConnection connInicializacao = null;
+            SQLiteCommand cmInicializacao = null;
+            SQLiteDataReader drInicializacao = null;
+            SQLiteTransaction transaction = null;
             try
             {
-                SQLiteConnection connInicializacao = new SQLiteConnection("Data Source=.\\db\\" + tableName + ".db");
+                connInicializacao = new SQLiteConnection("Data Source=.\\db\\" + tableName + ".db");
                 connInicializacao.Open();
 
-                SQLiteCommand cmInicializacao = new SQLiteCommand("SELECT * FROM " + quoteIdent(tableName), connInicializacao);
-                SQLiteDataReader drInicializacao = cmInicializacao.ExecuteReader();
+                cmInicializacao = new SQLiteCommand("SELECT * FROM " + quoteIdent(tableName), connInicializacao);
+                drInicializacao = cmInicializacao.ExecuteReader();
 
                 string str_cmeImportaTabelaLocalDropTabela = " DROP TABLE IF EXISTS " + quoteIdent(tableName);
                 string str_cmeImportaTabelaLocalCreateTabela = " CREATE TABLE " + quoteIdent(tableName) + " ( ";
@@ -157,7 +161,7 @@ namespace ZenriVia.Banco
                 SQLiteCommand comando = new SQLiteCommand(conn);
                 // The drop, the create and all inserts share one transaction, so the new table is
                 // committed in one step.
-                SQLiteTransaction transaction = conn.BeginTransaction();
+                transaction = conn.BeginTransaction();
 
                 comando.CommandText = str_cmeImportaTabelaLocalDropTabela;
                 comando.ExecuteNonQuery();
@@ -186,7 +190,18 @@ namespace ZenriVia.Banco
             }
             catch (Exception ex)
             {
+                if (transaction != null)
+                    transaction.Rollback();
                 throw ex;
+            }
+            finally
+            {
+                if (drInicializacao != null)
+                    drInicializacao.Close();
+                if (cmInicializacao != null)
+                    cmInicializacao.Dispose();
+                if (connInicializacao != null)
+                    connInicializacao.Close();
             }
         }
     }

@@ -180,6 +180,22 @@ namespace ZenriVia.Tests
             Assert.Equal("1 Água 1.5|2 - 20", valor("SELECT group_concat(id || ' ' || ifnull(nome, '-') || ' ' || preco, '|') FROM TesteImporta"));
             // The backslashed path opened db/TesteImporta.db; no file named with backslashes was made.
             Assert.DoesNotContain(Directory.GetFiles(Ambiente.Pasta), f => Path.GetFileName(f).Contains("\\"));
+
+            // A reader still open on the main connection makes the drop fail: the import rolls back
+            // and lets go of the source file, which can be written again.
+            using (var leitura = new SQLiteCommand("SELECT * FROM TesteImporta", MySqLite.getConn()))
+            using (var r = leitura.ExecuteReader())
+            {
+                Assert.True(r.Read());
+                Assert.ThrowsAny<Exception>(() => MySqLite.importaTabelaDeConexao("TesteImporta"));
+            }
+            Assert.True(MySqLite.getConn().AutoCommit);
+            using (var origem = new SQLiteConnection("Data Source=" + Path.Combine("db", "TesteImporta.db")))
+            {
+                origem.Open();
+                using (var cmd = new SQLiteCommand("DELETE FROM TesteImporta", origem) { CommandTimeout = 1 })
+                    Assert.Equal(2, cmd.ExecuteNonQuery());
+            }
         }
     }
 }
