@@ -1100,9 +1100,9 @@ namespace ZenriVia.Model
                     Pedido.cabecalhoPedido_.observacaoPedido = dtr["observacaoPedido"].ToString();
                     Pedido.cabecalhoPedido_.codigoCondicaoVenda = dtr["codigoCondicaoVenda"].ToString();
                     Pedido.cabecalhoPedido_.codPedidoNoCliente = dtr["codPedidoNoCliente"].ToString();
-                    // The pedido table created above has no layoutImportacao column, so reading it
-                    // by name fails on that table.
-                    Pedido.cabecalhoPedido_.layoutImportacao = dtr["layoutImportacao"].ToString();
+                    // The pedido table created above keeps no layoutImportacao, so a recorded
+                    // order loads without one.
+                    Pedido.cabecalhoPedido_.layoutImportacao = "";
                     Pedido.cabecalhoPedido_.codCliente = dtr["codCliente"].ToString();
                     Pedido.cabecalhoPedido_.nomeCliente = dtr["nomeCliente"].ToString();
                     Pedido.cabecalhoPedido_.codFilial = dtr["codFilial"].ToString();
@@ -1167,6 +1167,7 @@ namespace ZenriVia.Model
 
                 double retorno = valorFinal;
 
+                dtr.Close();
                 cmd.Dispose();
 
                 return retorno;

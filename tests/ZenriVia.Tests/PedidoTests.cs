@@ -251,6 +251,9 @@ namespace ZenriVia.Tests
                 // The stand-in received the net value of the tier reached (3% off 8,90).
                 string itens = File.ReadAllText(Path.Combine(Ambiente.Pasta, "portal", "itensPedido.json"));
                 Assert.Matches("\"pedidoId\": \"" + codigo + "\",\\s*\"produtoId\": \"1001\",[^}]*\"valor\": 8\\.63,", itens);
+                // The recorded order loads back into the header.
+                Assert.True(Pedido.cabecalhoPedido_.carregaPedidoGravado(id));
+                Assert.Equal(codigo, Pedido.cabecalhoPedido_.codigoPedidoEnvio);
 
                 // The same order sent again: the server answers "já foi enviado" and the program saves it with id 0.
                 p = novoPedido(principal);
