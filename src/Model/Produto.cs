@@ -420,7 +420,7 @@ namespace ZenriVia.Model
                             {
                                 case Parametros.tpIntegracao.Galrizo:
                                     valorST = SubstituicaoTributaria.GalrizoCalcularValorSTProduto(
-                                                        Convert.ToDouble(tpp.precoProduto), Convert.ToDouble(tpp.percentualDesconto1), Convert.ToDouble(prod.valorLiquido), 
+                                                        Convert.ToDouble(tpp.precoProduto), Convert.ToDouble(prod.desconto.Replace('%', ' ').Trim()), Convert.ToDouble(prod.valorLiquido), 
                                                         ipi,
                                                         Pedido.cabecalhoPedido_.cliClassificaoFiscal,
                                                         prod.id, Pedido.cabecalhoPedido_.codFilial);

@@ -238,9 +238,12 @@ namespace ZenriVia.Tests
                 Assert.Contains("Esse pedido ainda não atingiu o valor mínimo para ser enviado.", Tela.Mensagens);
                 Assert.Null(Tela.Painel<fTotalPedido>());
 
+                // Typed before the ST rules arrive; sending works the ST out with the tier reached.
+                sql("CREATE TABLE regras AS SELECT * FROM SbtGalrizoTributacao; DELETE FROM SbtGalrizoTributacao");
                 Tela.Clica(p, "btnPesquisar_Click");
                 digita(p, "1001", "10");
                 digita(p, "1008", "3");
+                sql("INSERT INTO SbtGalrizoTributacao SELECT * FROM regras; DROP TABLE regras");
                 string id = Pedido.cabecalhoPedido_.id;
                 envia(p, "30 dias");
                 string codigo = sql("SELECT codigoPedidoEnvio FROM pedido WHERE id = '" + id + "'").ToString();
@@ -248,9 +251,11 @@ namespace ZenriVia.Tests
                 Assert.Equal(3L, sql("SELECT count(*) FROM itempedido WHERE id = '" + id + "'"));
                 Assert.Equal(0L, sql("SELECT count(*) FROM pedidotemp"));
                 Assert.Equal(0L, sql("SELECT count(*) FROM itempedidotemp"));
-                // The stand-in received the net value of the tier reached (3% off 8,90).
+                // The stand-in received the net value of the tier reached (3% off 8,90) and its ST:
+                // (8,90 - 0,267) * (1,23 * 18% - 12%) = 0,8754.
                 string itens = File.ReadAllText(Path.Combine(Ambiente.Pasta, "portal", "itensPedido.json"));
                 Assert.Matches("\"pedidoId\": \"" + codigo + "\",\\s*\"produtoId\": \"1001\",[^}]*\"valor\": 8\\.63,", itens);
+                Assert.Matches("\"pedidoId\": \"" + codigo + "\",\\s*\"produtoId\": \"1001\",[^}]*\"valorST\": 0\\.8754\\b", itens);
                 // The recorded order loads back into the header.
                 Assert.True(Pedido.cabecalhoPedido_.carregaPedidoGravado(id));
                 Assert.Equal(codigo, Pedido.cabecalhoPedido_.codigoPedidoEnvio);
