@@ -371,7 +371,11 @@ namespace ZenriVia.Model
                 {
                     prazo = new Prazo();
                     if (String.IsNullOrEmpty(r["codigoPrazo"].ToString().Trim()))
+                    {
+                        r.Close();
+                        q.Dispose();
                         return prazo;
+                    }
                     prazo.codigoPrazo = Convert.ToInt32(r["codigoPrazo"].ToString());
                     prazo.descricao = r["descricao"].ToString();
                     prazo.empresaId = r["empresaId"].ToString();
@@ -384,6 +388,8 @@ namespace ZenriVia.Model
                     prazo.intervaloEntrada = r["intervaloEntrada"].ToString();
                     prazo.intervaloParcela = r["intervaloParcela"].ToString();
                 }
+                r.Close();
+                q.Dispose();
 
                 return prazo;
             }

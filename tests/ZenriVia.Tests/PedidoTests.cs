@@ -177,6 +177,9 @@ namespace ZenriVia.Tests
                 Assert.Equal("3", celula(p, "1008", "colQuantidade"));
                 Assert.Equal("223,91", total(p));
                 Assert.Equal(new[] { "30 dias", "30/60 dias", "À vista" }, prazos(p).OrderBy(s => s));
+                // The longest of those terms; the lookup lets go of the database afterwards.
+                Assert.Equal("30/60 dias", Prazo.getMaiorPrazoPorTabelaPreco(1, 1, 223.91).descricao);
+                sql("CREATE TABLE livre (x); DROP TABLE livre");
 
                 // The cart shows the same line values as the tier reached.
                 Tela.Clica(p, "btnVerCarrinho_Click");
