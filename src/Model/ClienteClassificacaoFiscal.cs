@@ -149,8 +149,8 @@ namespace ZenriVia.Model
                 }
                 else
                 {
-                    // Returns before the reader is closed or the command disposed, so both stay
-                    // open on this path.
+                    reader.Close();
+                    comm.Dispose();
                     return null;
                 }
 

@@ -117,10 +117,11 @@ namespace ZenriVia.Model
         public static void processaListaConfiguracaoModulo(List<ConfiguracaoModulo> est)
         {
             SQLiteTransaction trans = null;
+            SQLiteCommand cmd = null;
             try
             {
                 SQLiteConnection con = MySqLite.getConn();
-                SQLiteCommand cmd = new SQLiteCommand(con);
+                cmd = new SQLiteCommand(con);
                 // The DELETE and all INSERTs share this transaction, so a failure on any row rolls
                 // back to the previous contents instead of leaving a partial table.
                 trans = con.BeginTransaction();
@@ -217,6 +218,7 @@ namespace ZenriVia.Model
                 // trans is null only if the failure happened before BeginTransaction, in which
                 // case there is nothing to roll back.
                 if (trans != null) trans.Rollback();
+                if (cmd != null) cmd.Dispose();
                 throw new Exception("Erro processaListaConfiguracaoModulo()\n" + ex.Message);
             }
         }

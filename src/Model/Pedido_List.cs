@@ -48,9 +48,11 @@ namespace ZenriVia.Model
         public static List<Pedido_List> obtemListagemPedidos()
         {
             List<Pedido_List> listaPedidos = new List<Pedido_List>();
+            SQLiteCommand cmd = null;
+            SQLiteDataReader dr = null;
             try
             {
-                SQLiteCommand cmd = new SQLiteCommand(MySqLite.getConn());
+                cmd = new SQLiteCommand(MySqLite.getConn());
                 String sql = 
                              " SELECT " +
                              " * " + 
@@ -87,7 +89,7 @@ namespace ZenriVia.Model
 
                 cmd.CommandText = sql;
 
-                SQLiteDataReader dr = cmd.ExecuteReader();
+                dr = cmd.ExecuteReader();
 
                 while (dr.Read())
                 {
@@ -109,6 +111,10 @@ namespace ZenriVia.Model
             }
             catch (Exception ex)
             {
+                if (dr != null)
+                    dr.Close();
+                if (cmd != null)
+                    cmd.Dispose();
                 throw new Exception("Erro obtemListagemPedidos()\n" + ex.Message);
             }
         }

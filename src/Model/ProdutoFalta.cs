@@ -87,8 +87,8 @@ namespace ZenriVia.Model
                     string aLine = "";
                     while ((aLine = lines.ReadLine()) != null)
                     {
-                        String codBarra = aLine.Substring(20, 13);
-                        String qnt = aLine.Substring(33, 5);
+                        String codBarra = aLine.PadRight(38).Substring(20, 13);
+                        String qnt = aLine.PadRight(38).Substring(33, 5);
 
                         Int64 j;
 
@@ -130,7 +130,7 @@ namespace ZenriVia.Model
                     string aLine = "";
                     while ((aLine = lines.ReadLine()) != null)
                     {
-                        if (aLine.Substring(0, 2).Equals("03"))
+                        if (aLine.PadRight(2).Substring(0, 2).Equals("03"))
                         {
                             String codBarra = aLine.Substring(3, 13);
                             String qnt = aLine.Substring(16, 9);
@@ -181,12 +181,12 @@ namespace ZenriVia.Model
                     string aLine = "";
                     while ((aLine = lines.ReadLine()) != null)
                     {
-                        string pLine = aLine.Substring(0, 1);
+                        string pLine = aLine.PadRight(1).Substring(0, 1);
                         if (pLine.Equals("1"))
                         {
                             // Stored in a static field shared by all calls; each file overwrites
                             // it, and a file without a type 1 line keeps the previous value.
-                            codPedidoDoCliente = aLine.Substring(22, 12);
+                            codPedidoDoCliente = aLine.PadRight(34).Substring(22, 12);
                         }
                         else if (pLine.Equals("2"))
                         {

@@ -28,9 +28,10 @@ namespace ZenriVia.Model
         /// </summary>
         public static void initTableProdutoSugestao()
         {
+            SQLiteCommand comm = null;
             try
             {
-                SQLiteCommand comm = new SQLiteCommand(MySqLite.getConn());
+                comm = new SQLiteCommand(MySqLite.getConn());
                 String query = " CREATE TABLE IF NOT EXISTS ProdutoSugestao (" +
                 " id integer," +
                 " produtoId integer, " +
@@ -51,6 +52,8 @@ namespace ZenriVia.Model
             }
             catch (Exception ex)
             {
+                if (comm != null)
+                    comm.Dispose();
                 // Rethrows with only the message, so the original exception type and stack trace
                 // are not kept.
                 throw new Exception("Erro initTableProdutoSugestao()\n" + ex.Message);
@@ -66,11 +69,12 @@ namespace ZenriVia.Model
         public static void processaListaProdutoSugestao(List<ProdutoSugestao> prods)
         {
             SQLiteTransaction transaction = null;
+            SQLiteCommand comm = null;
             try
             {
                 SQLiteConnection conn = MySqLite.getConn();
                 String query;
-                SQLiteCommand comm = new SQLiteCommand(conn);
+                comm = new SQLiteCommand(conn);
                 // The delete and the inserts must share this transaction; without it a failed
                 // insert would leave the table half emptied.
                 transaction = conn.BeginTransaction();
@@ -107,6 +111,8 @@ namespace ZenriVia.Model
                 {
                     transaction.Rollback();
                 }
+                if (comm != null)
+                    comm.Dispose();
                 throw new Exception("Erro processaListaProdutoSugestao()\n" + ex.Message);
             }
         }
