@@ -263,19 +263,19 @@ namespace ZenriVia.Model
                     cmdMig.CommandText = sqlCreateIndex;
                     cmdMig.ExecuteNonQuery();
 
-                    // The copy moves every row across unchanged, so the new table starts with
-                    // plaintext values. The UPDATE loop below then overwrites each row's text
-                    // columns with their encrypted form.
+                    // The copy moves every row across unchanged, rowid included, so the new table
+                    // starts with plaintext values. The UPDATE loop below then overwrites each
+                    // row's text columns with their encrypted form.
                     SQLiteCommand cmdInsert = new SQLiteCommand(connection);
                     cmdInsert.CommandText = " INSERT INTO Boleto " +
-                        " ( banco, carteira, clienteBairro, clienteCep, clienteCidade, clienteCpfCnpj, clienteId, " +
+                        " ( rowid, banco, carteira, clienteBairro, clienteCep, clienteCidade, clienteCpfCnpj, clienteId, " +
                         " clienteLogradouro, clienteRazaoSocial, clienteUf, codigoAgencia, conta, dataEmissaoDocumento, " +
                         " despesaCartorio, despesasAcessorias, empresaBairro, empresaCep, empresaCidade, empresaCpfCnpj, " +
                         " empresaDescricao, empresaId, empresaLogradouro, empresaUf, id, instrucaoCobranca1, instrucaoCobranca2, " +
                         " instrucaoCobranca3, jurosDescontos, jurosTotal, multa, natureza, nossoNumero, numeroDocumento, operacaoPedido, " +
                         " taxaBancaria, taxaBanco, taxaJuros, tipoCarteira, tipoCobranca, tipoEmissao, tipoVenda, tituloOpcao, " +
                         " valorDocumento, vencimento ) " +
-                        " SELECT banco, carteira, clienteBairro, clienteCep, clienteCidade, clienteCpfCnpj, clienteId, " +
+                        " SELECT rowid, banco, carteira, clienteBairro, clienteCep, clienteCidade, clienteCpfCnpj, clienteId, " +
                         " clienteLogradouro, clienteRazaoSocial, clienteUf, codigoAgencia, conta, dataEmissaoDocumento, " +
                         " despesaCartorio, despesasAcessorias, empresaBairro, empresaCep, empresaCidade, empresaCpfCnpj, " +
                         " empresaDescricao, empresaId, empresaLogradouro, empresaUf, id, instrucaoCobranca1, instrucaoCobranca2, " +
@@ -286,7 +286,7 @@ namespace ZenriVia.Model
 
                     // The rows are read back from Boleto_OLD, not from Boleto, so the loop never
                     // reads a value it has already encrypted.
-                    cmdMig.CommandText = " SELECT banco, carteira, clienteBairro, clienteCep, clienteCidade, clienteCpfCnpj, clienteId, " +
+                    cmdMig.CommandText = " SELECT rowid, banco, carteira, clienteBairro, clienteCep, clienteCidade, clienteCpfCnpj, clienteId, " +
                         " clienteLogradouro, clienteRazaoSocial, clienteUf, codigoAgencia, conta, dataEmissaoDocumento, " +
                         " despesaCartorio, despesasAcessorias, empresaBairro, empresaCep, empresaCidade, empresaCpfCnpj, " +
                         " empresaDescricao, empresaId, empresaLogradouro, empresaUf, id, instrucaoCobranca1, instrucaoCobranca2, " +
@@ -297,10 +297,9 @@ namespace ZenriVia.Model
 
                     // The parameters are positional ("?"). The names passed to AddWithValue are
                     // not used for binding, so the order in which parameters are added must match
-                    // this SET list exactly, followed by the three WHERE values. Rows are matched
-                    // only by clienteId, empresaId and id. If several rows share those three
-                    // values, all of them end up with the values of whichever source row is
-                    // processed last.
+                    // this SET list exactly, followed by the WHERE value. Each row is matched by
+                    // the rowid the copy kept, so rows sharing or lacking their keys keep their
+                    // own values.
                     cmdInsert.CommandText = " UPDATE Boleto set banco = ?, carteira = ?, clienteBairro = ?, clienteCep = ?, clienteCidade = ?, " +
                         " clienteCpfCnpj = ?, " +
                         " clienteLogradouro = ?, clienteRazaoSocial = ?, clienteUf = ?, codigoAgencia = ?, " +
@@ -310,7 +309,7 @@ namespace ZenriVia.Model
                         " jurosTotal = ?, multa = ?, natureza = ?, nossoNumero = ?, numeroDocumento = ?, operacaoPedido = ?, " +
                         " taxaBancaria = ?, taxaBanco = ?, taxaJuros = ?, tipoCarteira = ?, tipoCobranca = ?, tipoEmissao = ?, tipoVenda = ?, " +
                         " tituloOpcao = ?, valorDocumento = ?, vencimento = ? " +
-                        " where clienteId = ? and empresaId = ? and id = ?";
+                        " where rowid = ?";
                     while (r.Read())
                     {
                         // The parameters are cleared for every row, because this one command
@@ -362,11 +361,7 @@ namespace ZenriVia.Model
                         cmdInsert.Parameters.AddWithValue("tituloOpcao", Encoding.Default.GetString(Cripto.EncryptStringToBytes_Aes(r["tituloOpcao"].ToString())));
                         cmdInsert.Parameters.AddWithValue("valorDocumento", Encoding.Default.GetString(Cripto.EncryptStringToBytes_Aes(r["valorDocumento"].ToString())));
                         cmdInsert.Parameters.AddWithValue("vencimento", Encoding.Default.GetString(Cripto.EncryptStringToBytes_Aes(r["vencimento"].ToString())));
-                        // The three key columns are bound as plain text, not encrypted. They have
-                        // to match the unencrypted values the copy placed in Boleto.
-                        cmdInsert.Parameters.AddWithValue("clienteId", r["clienteId"].ToString());
-                        cmdInsert.Parameters.AddWithValue("empresaId", r["empresaId"].ToString());
-                        cmdInsert.Parameters.AddWithValue("id", r["id"].ToString());
+                        cmdInsert.Parameters.AddWithValue("rowid", r["rowid"]);
                         cmdInsert.ExecuteNonQuery();
                     }
                     r.Close();

@@ -93,23 +93,21 @@ namespace ZenriVia.Model
                     SQLiteCommand cmd3 = new SQLiteCommand(con);
                     // This copy still holds plain quantities; the UPDATE loop below overwrites
                     // each with its encrypted form.
-                    cmd3.CommandText = " INSERT INTO Estoque (id, empresaId, produtoId, quantidade) SELECT id, empresaId, produtoId, quantidade FROM Estoque_OLD ";
+                    cmd3.CommandText = " INSERT INTO Estoque (rowid, id, empresaId, produtoId, quantidade) SELECT rowid, id, empresaId, produtoId, quantidade FROM Estoque_OLD ";
                     cmd3.ExecuteNonQuery();
 
-                    cmd2.CommandText = "SELECT * FROM Estoque_OLD"; 
+                    cmd2.CommandText = "SELECT rowid, * FROM Estoque_OLD"; 
                     SQLiteDataReader dr = cmd2.ExecuteReader();
-                    // Rows are matched on id, empresaId and produtoId; if several rows share all
-                    // three, each pass encrypts the same old value again for all of them.
-                    cmd3.CommandText = " UPDATE Estoque set quantidade = ? where id = ? and empresaId = ? and produtoId = ? ";
+                    // Rows are matched on the rowid the copy kept, so rows sharing or lacking
+                    // their keys each get their own value.
+                    cmd3.CommandText = " UPDATE Estoque set quantidade = ? where rowid = ? ";
                     while (dr.Read())
                     {
                         cmd3.Parameters.Clear();
                         // Encrypted bytes are stored as a string through Encoding.Default, and
                         // getEstoque must use the same encoding to turn it back into bytes.
                         cmd3.Parameters.AddWithValue("quantidade", System.Text.Encoding.Default.GetString(Cripto.EncryptStringToBytes_Aes(dr["quantidade"].ToString())));
-                        cmd3.Parameters.AddWithValue("id", dr["id"].ToString());
-                        cmd3.Parameters.AddWithValue("empresaId", dr["empresaId"].ToString());
-                        cmd3.Parameters.AddWithValue("produtoId", dr["produtoId"].ToString());
+                        cmd3.Parameters.AddWithValue("rowid", dr["rowid"]);
                         cmd3.ExecuteNonQuery();
                     }
                     dr.Close();

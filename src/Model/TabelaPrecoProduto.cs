@@ -172,7 +172,7 @@ namespace ZenriVia.Model
 
                     SQLiteCommand commInsert = new SQLiteCommand(con);
                     commInsert.CommandText = @" INSERT INTO TabelaPrecoProduto (
-                                                id, empresaId, tabelaPrecoId, produtoId, uf, dataVencimento, 
+                                                rowid, id, empresaId, tabelaPrecoId, produtoId, uf, dataVencimento, 
                                                 brinde, condicaoExibicao, condicaoExibicao1, condicaoExibicao2, 
                                                 condicaoExibicao3, condicaoExibicao4, condicaoExibicao5, 
                                                 percentualDesconto, percentualDesconto1, percentualDesconto2, 
@@ -182,7 +182,7 @@ namespace ZenriVia.Model
                                                 valorFarmaciaPopular, valorMaxConsumidor
                                                 ) 
                                                 SELECT 
-                                                id, empresaId, tabelaPrecoId, produtoId, uf, dataVencimento, 
+                                                rowid, id, empresaId, tabelaPrecoId, produtoId, uf, dataVencimento, 
                                                 brinde, condicaoExibicao, condicaoExibicao1, condicaoExibicao2, 
                                                 condicaoExibicao3, condicaoExibicao4, condicaoExibicao5, 
                                                 percentualDesconto, percentualDesconto1, percentualDesconto2, 
@@ -190,12 +190,12 @@ namespace ZenriVia.Model
                                                 percentualDescontoFinanceiro, precoProduto, quantidade1, quantidade2, 
                                                 quantidade3, quantidade4, quantidade5, quantidadeBrinde, quantidadeCombo, 
                                                 valorFarmaciaPopular, valorMaxConsumidor FROM TabelaPrecoProduto_OLD ";
-                    // This plain copy carries id, uf, dates, brinde and display conditions over as
-                    // they are. The UPDATE loop below then overwrites only the value columns with
-                    // encrypted text.
+                    // This plain copy carries rowid, id, uf, dates, brinde and display conditions
+                    // over as they are. The UPDATE loop below then overwrites only the value
+                    // columns with encrypted text.
                     commInsert.ExecuteNonQuery();
 
-                    comm2.CommandText = "SELECT * FROM TabelaPrecoProduto_OLD";
+                    comm2.CommandText = "SELECT rowid, * FROM TabelaPrecoProduto_OLD";
                     SQLiteDataReader sqldr2 = comm2.ExecuteReader();
                     commInsert.CommandText =  @" UPDATE TabelaPrecoProduto SET percentualDesconto = ?,
                                                 percentualDesconto1  = ?,
@@ -214,13 +214,9 @@ namespace ZenriVia.Model
                                                 quantidadeCombo  = ?, 
                                                 valorFarmaciaPopular  = ?,
                                                 valorMaxConsumidor  = ?
-                                                WHERE id = ? AND 
-                                                empresaId  = ?
-                                                AND tabelaPrecoId  = ?
-                                                AND produtoId  = ? ";
-                    // Rows are matched on id, empresaId, tabelaPrecoId and produtoId together. If
-                    // duplicate keys exist, each UPDATE writes to all of them, and the last old
-                    // row read decides the final value.
+                                                WHERE rowid = ? ";
+                    // Rows are matched on the rowid the copy kept, so rows with duplicate keys
+                    // each keep their own values.
                     while (sqldr2.Read())
                     {
                         commInsert.Parameters.Clear();
@@ -244,10 +240,7 @@ namespace ZenriVia.Model
                         commInsert.Parameters.AddWithValue("quantidadeCombo", Encoding.Default.GetString(Cripto.EncryptStringToBytes_Aes(sqldr2["quantidadeCombo"].ToString())));
                         commInsert.Parameters.AddWithValue("valorFarmaciaPopular", Encoding.Default.GetString(Cripto.EncryptStringToBytes_Aes(sqldr2["valorFarmaciaPopular"].ToString())));
                         commInsert.Parameters.AddWithValue("valorMaxConsumidor", Encoding.Default.GetString(Cripto.EncryptStringToBytes_Aes(sqldr2["valorMaxConsumidor"].ToString())));
-                        commInsert.Parameters.AddWithValue("id", sqldr2["id"].ToString());
-                        commInsert.Parameters.AddWithValue("empresaId", sqldr2["empresaId"].ToString());
-                        commInsert.Parameters.AddWithValue("tabelaPrecoId", sqldr2["tabelaPrecoId"].ToString());
-                        commInsert.Parameters.AddWithValue("produtoId", sqldr2["produtoId"].ToString());
+                        commInsert.Parameters.AddWithValue("rowid", sqldr2["rowid"]);
                         commInsert.ExecuteNonQuery();
                     }
                     sqldr2.Close();

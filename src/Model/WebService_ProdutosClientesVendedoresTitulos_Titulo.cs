@@ -133,30 +133,29 @@ namespace ZenriVia.Model
 
                         using (SQLiteCommand cmdInsert = new SQLiteCommand(conn))
                         {
-                            // Rows are copied as they are first, so that id, clienteId, empresaId
-                            // and vendedorId keep their values. The UPDATE loop below then
-                            // overwrites only the text fields.
+                            // Rows are copied as they are first, rowid included, so that id,
+                            // clienteId, empresaId and vendedorId keep their values. The UPDATE
+                            // loop below then overwrites only the text fields.
                             cmdInsert.CommandText = 
                                    " INSERT INTO Titulo " 
-                                 + " ( id, clienteId, dataEmissao, dataPagamentoTitulo, " 
+                                 + " ( rowid, id, clienteId, dataEmissao, dataPagamentoTitulo, " 
                                  + " dataVencimento, diasInadimplente, empresaId, jurosDescontos, "
                                  + " notaFiscal, numeroTitulo, parcela, tipoTitulo, valorTitulo, vendedorId " 
                                  + " ) SELECT " 
-                                 + " id, clienteId, dataEmissao, dataPagamentoTitulo, " 
+                                 + " rowid, id, clienteId, dataEmissao, dataPagamentoTitulo, " 
                                  + " dataVencimento, diasInadimplente, empresaId, jurosDescontos, "
                                  + " notaFiscal, numeroTitulo, parcela, tipoTitulo, valorTitulo, vendedorId "
                                  + " FROM Titulo_OLD";
                             cmdInsert.ExecuteNonQuery();
                             
                             cmd2.CommandText =
-                                   " SELECT id, dataEmissao, dataPagamentoTitulo, dataVencimento, diasInadimplente, "
+                                   " SELECT rowid, id, dataEmissao, dataPagamentoTitulo, dataVencimento, diasInadimplente, "
                                  + " jurosDescontos, notaFiscal, numeroTitulo, parcela, tipoTitulo, valorTitulo "
                                  + " FROM Titulo_OLD";
                             SQLiteDataReader readerOld = cmd2.ExecuteReader();
 
-                            // Updates match on id. Because the table has no unique key, old rows
-                            // that share an id will all end up holding the encrypted values of
-                            // whichever row with that id is read last.
+                            // Updates match on the rowid the copy kept, so old rows that share
+                            // an id each keep their own values.
                             cmdInsert.CommandText =
                                    " UPDATE Titulo set "
                                  + " dataEmissao = ?,"
@@ -169,7 +168,7 @@ namespace ZenriVia.Model
                                  + " parcela = ?,"
                                  + " tipoTitulo = ?,"
                                  + " valorTitulo= ? "
-                                 + " where id = ? ";
+                                 + " where rowid = ? ";
 
                             // Every value read from Titulo_OLD is taken as plain text and
                             // encrypted here. The cipher bytes are turned into a string with
@@ -188,9 +187,7 @@ namespace ZenriVia.Model
                                 cmdInsert.Parameters.AddWithValue("parcela", Encoding.Default.GetString(Cripto.EncryptStringToBytes_Aes(readerOld["parcela"].ToString())));
                                 cmdInsert.Parameters.AddWithValue("tipoTitulo", Encoding.Default.GetString(Cripto.EncryptStringToBytes_Aes(readerOld["tipoTitulo"].ToString())));
                                 cmdInsert.Parameters.AddWithValue("valorTitulo", Encoding.Default.GetString(Cripto.EncryptStringToBytes_Aes(readerOld["valorTitulo"].ToString())));
-                                // id is passed as a string; SQLite's INTEGER affinity converts
-                                // numeric text back to an integer when comparing.
-                                cmdInsert.Parameters.AddWithValue("id", readerOld["id"].ToString());
+                                cmdInsert.Parameters.AddWithValue("rowid", readerOld["rowid"]);
                                 cmdInsert.ExecuteNonQuery();
                             }
                             readerOld.Close();
