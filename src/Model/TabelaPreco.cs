@@ -232,7 +232,11 @@ namespace ZenriVia.Model
 
                 }
                 else
+                {
+                    myReader.Close();
+                    command.Dispose();
                     throw new Exception("Não foi possível determinar a Tabela de Preço do Cliente");
+                }
 
 
                 myReader.Close();
@@ -248,8 +252,8 @@ namespace ZenriVia.Model
 
 
         /// <summary>
-        /// Returns the first row stored for the company, with no filter on padrao and no ORDER BY,
-        /// so which row comes first depends on SQLite.
+        /// Returns the company's row whose padrao is 'true', stored as the sync gives it; when no
+        /// row is marked, the first row stored for the company.
         /// </summary>
         public static TabelaPreco obterTabelaPrecoPadrao(string empresaId)
         {
@@ -259,7 +263,7 @@ namespace ZenriVia.Model
             {
                 SQLiteConnection MySqLiteconn = MySqLite.getConn();
 
-                SQLiteCommand command = new SQLiteCommand("SELECT * FROM TabelaPreco WHERE empresaId = ?", MySqLiteconn);
+                SQLiteCommand command = new SQLiteCommand("SELECT * FROM TabelaPreco WHERE empresaId = ? ORDER BY padrao = 'true' DESC", MySqLiteconn);
 
                 command.Parameters.AddWithValue("empresaId", empresaId);
 

@@ -485,10 +485,10 @@ namespace ZenriVia.Model
                     double precoproduto;
                     // Values are decrypted from the Encoding.Default text form written on insert.
                     // The '.' is turned into ',' before Double.TryParse uses the current culture,
-                    // so "12.50" is read as 12,50 where ',' is the decimal separator. If a value
-                    // fails to parse, TryParse leaves it at 0, so a bad price counts as 0 and
-                    // would win the comparison below.
-                    Double.TryParse(Cripto.DecryptStringFromBytes_Aes(Encoding.Default.GetBytes(sqldr["precoproduto"].ToString())).Replace('.', ','), out precoproduto);
+                    // so "12.50" is read as 12,50 where ',' is the decimal separator. A row whose
+                    // price fails to parse is skipped, so it cannot win the comparison below as 0;
+                    // any other value that fails to parse is left at 0.
+                    if (!Double.TryParse(Cripto.DecryptStringFromBytes_Aes(Encoding.Default.GetBytes(sqldr["precoproduto"].ToString())).Replace('.', ','), out precoproduto)) continue;
                     double percentualdesconto;
                     Double.TryParse(Cripto.DecryptStringFromBytes_Aes(Encoding.Default.GetBytes(sqldr["percentualdesconto"].ToString())).Replace('.', ','), out percentualdesconto);
                     double percentualdesconto1;

@@ -131,10 +131,13 @@ namespace ZenriVia.Tests
                 Assert.Contains("Selecione uma Filial para Faturamento!", Tela.Mensagens);
                 Assert.Null(Tela.Painel<fPedido>());
 
+                // The order takes the branch's list marked padrao, not the first one stored.
+                sql("UPDATE TabelaPreco SET padrao = CASE id WHEN 3 THEN 'true' ELSE 'false' END WHERE empresaId = 1");
                 escolhe(sel.cmbFilial, "Distribuidora Modelo - Matriz");
                 Tela.Clica(sel, "btnOk_Click");
                 fPedido p = Tela.Painel<fPedido>();
                 Tela.Bombeia(300);
+                Assert.Equal(3L, sql("SELECT tabelaPreco_id FROM pedidotemp"));
                 Assert.Equal(Enumerable.Range(1001, 10).Select(i => i.ToString()).OrderBy(s => s), codigos(p).OrderBy(s => s));
                 Assert.Equal("8,90", celula(p, "1001", "colPreco"));
                 Assert.StartsWith("Drogaria Beta", Tela.Campo<Control>(p, "lblCliente").Text);
