@@ -56,14 +56,16 @@ namespace ZenriVia.Forms
                 Impactro.Cobranca.BoletoInfo bole = new Impactro.Cobranca.BoletoInfo();
                 bole.NossoNumero = boleto.nossoNumero.Trim();
                 bole.NumeroDocumento = boleto.numeroDocumento.Trim();
-                double valorDocumento = Convert.ToDouble(boleto.valorDocumento.Replace(".", ","));
+                // The portal's values and dates are read as Brazilian text, whatever the machine's culture.
+                System.Globalization.CultureInfo ptBR = new System.Globalization.CultureInfo("pt-BR");
+                double valorDocumento = Convert.ToDouble(boleto.valorDocumento.Replace(".", ","), ptBR);
                 bole.ValorDocumento = valorDocumento;
-                bole.DataDocumento = Convert.ToDateTime(boleto.dataEmissaoDocumento);
-                bole.DataVencimento = Convert.ToDateTime(boleto.vencimento);
+                bole.DataDocumento = Convert.ToDateTime(boleto.dataEmissaoDocumento, ptBR);
+                bole.DataVencimento = Convert.ToDateTime(boleto.vencimento, ptBR);
                 bole.Especie = Impactro.Cobranca.Especies.DuplicataMercantilIndicacao;
                 // A blank fine or interest rate counts as 0.
-                bole.PercentualMulta = Convert.ToDouble(boleto.multa.Trim().Length == 0 ? "0" : boleto.multa.Replace(".", ","));
-                bole.PercentualMora = Convert.ToDouble(boleto.taxaJuros.Trim().Length == 0 ? "0" : boleto.taxaJuros.Replace(".", ","));
+                bole.PercentualMulta = Convert.ToDouble(boleto.multa.Trim().Length == 0 ? "0" : boleto.multa.Replace(".", ","), ptBR);
+                bole.PercentualMora = Convert.ToDouble(boleto.taxaJuros.Trim().Length == 0 ? "0" : boleto.taxaJuros.Replace(".", ","), ptBR);
                 bole.Instrucoes = boleto.instrucaoCobranca1 + "\n" + boleto.instrucaoCobranca2 + "\n" + boleto.instrucaoCobranca3;
                 bole.CalculaMultaMora = false;
 
@@ -99,6 +101,7 @@ namespace ZenriVia.Forms
             if (this.dlgPrinter.ShowDialog() == DialogResult.OK)
             {
                 this.pDoc.PrinterSettings = this.dlgPrinter.PrinterSettings;
+                this.pDoc.PrintPage -= new System.Drawing.Printing.PrintPageEventHandler(this.pDoc_PrintPageUnico);
                 this.pDoc.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.pDoc_PrintPageUnico);
                 this.pDoc.Print();
             }

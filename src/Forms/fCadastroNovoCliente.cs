@@ -322,11 +322,9 @@ namespace ZenriVia.Forms
         num += new FileInfo(this.eAFE.Text).Length;
       if (File.Exists(this.eSIVISA.Text))
         num += new FileInfo(this.eSIVISA.Text).Length;
-      // Integer division drops partial megabytes before subtracting, so the label rounds the free
-      // space up. For example, 15.5 MB attached (16252928 bytes) becomes 15 and shows "5.00 MB
-      // restantes". Past 20 MB the value goes negative. The "N" format always prints two decimals,
-      // which here are always zero.
-      this.lblTamanhoTotalArquivos.Text = "(" + (20L - (num / 1024L / 1024L)).ToString("N") + " MB restantes)";
+      // Partial megabytes count: 15.5 MB attached (16252928 bytes) shows "4.50 MB restantes". Past
+      // 20 MB the value goes negative. The "N" format prints two decimals.
+      this.lblTamanhoTotalArquivos.Text = "(" + (20.0 - (num / 1024.0 / 1024.0)).ToString("N") + " MB restantes)";
       return num;
     }
 

@@ -100,7 +100,7 @@ namespace ZenriVia.Forms
             }
             catch (Exception ex)
             {
-
+                MetroFramework.MetroMessageBox.Show(fPrincipal.fprincipal, ex.Message, "Erro initUpdate()", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
         }
 
@@ -246,7 +246,7 @@ namespace ZenriVia.Forms
             }
             catch (Exception e)
             {
-                spin.Spinning = false;
+                this.BeginInvoke(stopd);
                 // Any failing step stops the rest of the sync. The error text is shown and the
                 // progress drops to 0%.
                 this.BeginInvoke(logd, new object[] { "Erro - " + e.Message, qtd_operacoes_atualizar, 0 });

@@ -42,7 +42,7 @@ namespace ZenriVia.Forms
             // 
             // eAddr.CustomButton
             // 
-            this.eAddr.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.eAddr.CharacterCasing = System.Windows.Forms.CharacterCasing.Normal;
             this.eAddr.CustomButton.Image = null;
             this.eAddr.CustomButton.Location = new System.Drawing.Point(728, 1);
             this.eAddr.CustomButton.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);

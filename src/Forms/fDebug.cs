@@ -19,8 +19,7 @@ namespace ZenriVia.Forms
 
         private void btnOk_Click(object sender, EventArgs e)
         {
-            // The box's text, uppercased by its casing setting, becomes the server address. Cancel
-            // leaves Web.URL as it was.
+            // The box's text, as typed, becomes the server address. Cancel leaves Web.URL as it was.
             Web.URL = eAddr.Text;
             this.DialogResult = DialogResult.OK;
             Close();

@@ -102,10 +102,9 @@ namespace ZenriVia.Forms
             if (System.IO.File.Exists(eAlvara.Text)) { size += new System.IO.FileInfo(eAlvara.Text).Length; }
             if (System.IO.File.Exists(eAFE.Text)) { size += new System.IO.FileInfo(eAFE.Text).Length; }
             if (System.IO.File.Exists(eSIVISA.Text)) { size += new System.IO.FileInfo(eSIVISA.Text).Length; } 
-            // Each division truncates, so the total counts only whole megabytes: 15.7 MB of files
-            // shows "5.00 MB restantes". The "N" format always prints ".00" here. Past 20 MB the
-            // value goes negative, e.g. 23 MB shows "-3.00".
-            lblTamanhoTotalArquivos.Text = "("+(20 - (size/1024/1024)).ToString("N")+" MB restantes)";
+            // Partial megabytes count: 15.7 MB of files shows "4.30 MB restantes". The "N" format
+            // prints two decimals. Past 20 MB the value goes negative, e.g. 23 MB shows "-3.00".
+            lblTamanhoTotalArquivos.Text = "("+(20.0 - (size/1024.0/1024.0)).ToString("N")+" MB restantes)";
         }
 
         private void fDocumentosAtualizar_Resize(object sender, EventArgs e)

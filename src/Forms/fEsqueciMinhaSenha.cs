@@ -252,6 +252,10 @@ namespace ZenriVia.Forms
             {
                 this.eEmail.DisplayIcon = true;
             }
+            else
+            {
+                this.eEmail.DisplayIcon = false;
+            }
         }
 
         private void btnRecuperarSenha_Click(object sender, EventArgs e)

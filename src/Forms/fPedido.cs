@@ -495,6 +495,7 @@ namespace ZenriVia.Forms
         {
             if (e.Control is DataGridViewTextBoxEditingControl)
             {
+                e.Control.KeyPress -= new KeyPressEventHandler(Grid_KeyPress);
                 e.Control.KeyPress += new KeyPressEventHandler(Grid_KeyPress);
             }
 
@@ -774,6 +775,8 @@ namespace ZenriVia.Forms
             }
             catch (Exception ee)
             {
+                // The row counts as done, so the next repaint does not show the error again.
+                setGridVal(e.RowIndex, "colPreco", "");
                 MetroMessageBox.Show(fPrincipal.fprincipal, ee.Message, "Erro gridProdutos_RowPostPaint()", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -884,6 +887,9 @@ namespace ZenriVia.Forms
                             int.TryParse(estoque.ToString(), out estoque);
                       
                         qnt = qnt > estoque ? estoque : qnt;
+                        // An item with no stock left leaves the order too.
+                        if (qnt < 1)
+                            continue;
                         setGridVal(0, "colQuantidade", qnt);
                         insereItem(qnt, 0);
                 }
@@ -891,7 +897,7 @@ namespace ZenriVia.Forms
             }
             catch (Exception ex)
             {
-                throw new Exception("Erro recalculaPedido()\n" + ex.Message);
+                MetroMessageBox.Show(fPrincipal.fprincipal, ex.Message, "Erro recalculaPedido()", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
@@ -992,6 +998,9 @@ namespace ZenriVia.Forms
                                     double quantidade = 0;
                                     double descontoFaixa = descontoFaixaAtingida(tpp, qnt);
                                     double.TryParse(tpp.quantidade1.Trim(), out quantidade);
+                                    // Below the first tier the order takes no tier discount (insereItem).
+                                    if (qnt < quantidade)
+                                        descontoFaixa = 0;
                                     if (quantidade > 0)
                                     {
                                         valorLiquido = Convert.ToDouble(tpp.precoProduto) - ((Convert.ToDouble(tpp.precoProduto) * descontoFaixa) / 100);
@@ -1061,7 +1070,7 @@ namespace ZenriVia.Forms
             }
             catch (Exception ex)
             {
-                throw new Exception("Erro btnSimulacao_Click()\n" + ex.Message);
+                MetroMessageBox.Show(fPrincipal.fprincipal, ex.Message, "Erro btnSimulacao_Click()", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {

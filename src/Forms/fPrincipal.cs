@@ -72,6 +72,11 @@ namespace ZenriVia.Forms
             timerImages.Enabled = false;
             timerReativacaoImagens.Enabled = true;
 
+            if (lstPropagandas == null)
+            {
+                lstPropagandas = Model.UrlPropagandas.obterImagens();
+            }
+
             indexPropaganda++;
 
             if (indexPropaganda > lstPropagandas.Count - 1)
@@ -89,6 +94,11 @@ namespace ZenriVia.Forms
         {
             timerImages.Enabled = false;
             timerReativacaoImagens.Enabled = true;
+
+            if (lstPropagandas == null)
+            {
+                lstPropagandas = Model.UrlPropagandas.obterImagens();
+            }
 
             indexPropaganda--;
 

@@ -43,7 +43,12 @@ namespace ZenriVia.Tests
                 Assert.Equal("Farmácia Alfa Ltda - 34.567.890/0001-30", lista[0].Cliente);
                 Assert.Equal("BANCO SANTANDER", lista[1].Banco);
 
-                fBoleto boleto = visualiza(titulos, 1);
+                // The boleto reads the portal's values alike on a machine whose decimal point is a dot.
+                var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+                fBoleto boleto;
+                try { boleto = visualiza(titulos, 1); }
+                finally { System.Threading.Thread.CurrentThread.CurrentCulture = cultura; }
                 Assert.Empty(Tela.Mensagens);
                 Assert.True(Tela.Campo<Control>(boleto, "btnImprimirBoleto").Enabled);
                 Control bltFrm = Tela.Campo<Control>(boleto, "bltFrm");

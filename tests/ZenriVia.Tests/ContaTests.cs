@@ -145,11 +145,13 @@ namespace ZenriVia.Tests
                 {
                     Tela.Clica(d, "fDebug_Load");
                     Assert.Equal("http://127.0.0.1:1", Tela.Campo<Control>(d, "eAddr").Text, ignoreCase: true);
-                    // The box turns what is typed to upper case.
-                    texto(d, "eAddr", Portal.Url.ToUpper());
+                    // The box keeps the case of what is typed.
+                    TextBox addr = Tela.Campo<TextBox>(d, "eAddr");
+                    addr.SelectAll();
+                    addr.SelectedText = Portal.Url;
                     Tela.Clica(d, "btnOk_Click");
                 }
-                Assert.Equal(Portal.Url.ToUpper(), Web.URL);
+                Assert.Equal(Portal.Url, Web.URL);
                 texto(fPrincipal.flogin, "eUsuario", "demo");
                 texto(fPrincipal.flogin, "eSenha", "demo123");
                 Tela.Clica(fPrincipal.flogin, "btnEntrar_Click");

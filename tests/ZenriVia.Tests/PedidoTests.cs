@@ -21,6 +21,17 @@ namespace ZenriVia.Tests
                 return cmd.ExecuteScalar();
         }
 
+        /// <summary>Runs the SQL with the values stored as the program stores them (encrypted).</summary>
+        static void cifrado(string texto, params string[] valores)
+        {
+            using (var cmd = new SQLiteCommand(texto, MySqLite.getConn()))
+            {
+                foreach (string v in valores)
+                    cmd.Parameters.AddWithValue(null, System.Text.Encoding.Default.GetString(Service.Cripto.EncryptStringToBytes_Aes(v)));
+                cmd.ExecuteNonQuery();
+            }
+        }
+
         static fPrincipal entra(bool escolheCondicao = false)
         {
             fPrincipal principal = PortalTests.Entra(escolheCondicao: escolheCondicao);
@@ -276,14 +287,19 @@ namespace ZenriVia.Tests
                 Tela.Clica(p, "btnPesquisar_Click");
                 digita(p, "1001", "10");
                 Assert.Equal("8,63", celula(p, "1001", "colValorLiquido"));
+                // Table 1 gives 1005 a 1% first tier from 5 units: 2 units take no discount.
+                cifrado("UPDATE TabelaPrecoProduto SET quantidade1 = ?, percentualDesconto1 = ? WHERE tabelaPrecoId = 1 AND produtoId = 1005", "5", "1");
+                digita(p, "1005", "2");
                 string totalPadrao = total(p);
-                // 1008 is priced by table 1 only: the switch takes it out of the order.
+                // 1008 is priced by table 1 only, and 1002 has no stock left: the switch takes both out of the order.
                 digita(p, "1008", "1");
+                digita(p, "1002", "1");
+                cifrado("UPDATE Estoque SET quantidade = ? WHERE produtoId = 1002", "0");
 
                 escolhe(condicao, "Tabela Especial Alfa");
                 Tela.Bombeia(300);
                 Assert.Equal(3, Pedido.cabecalhoPedido_.tabelaPreco_id);
-                Assert.Equal("1001", sql("SELECT group_concat(produto_id) FROM itempedidotemp"));
+                Assert.Equal("1001,1005", sql("SELECT group_concat(produto_id) FROM (SELECT produto_id FROM itempedidotemp ORDER BY produto_id)"));
                 Assert.NotEqual(totalPadrao, total(p));
                 Assert.Equal("8,29", celula(p, "1001", "colValorLiquido"));
 
@@ -293,6 +309,36 @@ namespace ZenriVia.Tests
                 Assert.Equal(total(p), linhas.Single(l => l.tabelaPrecoId == 3).total.ToString("N2"));
                 Assert.Equal(totalPadrao, linhas.Single(l => l.tabelaPrecoId == 1).total.ToString("N2"));
                 Assert.Equal(3, Pedido.cabecalhoPedido_.tabelaPreco_id);
+            }
+            finally { Pedido.cabecalhoPedido_.limpaTabelasTemp(); Tela.Fecha(); }
+        }
+
+        [Fact]
+        public void EstoqueIlegivelAvisaSemDerrubarATelaNemRepetirOAviso()
+        {
+            try
+            {
+                fPrincipal principal = entra(escolheCondicao: true);
+                fPedido p = novoPedido(principal, "Farmácia Alfa");
+                ComboBox condicao = Tela.Campo<ComboBox>(p, "cmbCondicao");
+                escolhe(condicao, "Tabela Padrão Matriz");
+                Tela.Clica(p, "btnPesquisar_Click");
+                digita(p, "1001", "10");
+                sql("UPDATE Estoque SET quantidade = 'x' WHERE produtoId = 1001");
+                Tela.Mensagens.Clear();
+                Tela.Clica(p, "btnVerCarrinho_Click");
+                for (int i = 0; i < 3; i++) { grade(p).Invalidate(); Tela.Bombeia(200); }
+                Assert.Single(Tela.Mensagens);
+                Assert.StartsWith("Erro getEstoque()", Tela.Mensagens[0]);
+
+                // The simulation and the condition switch show the error instead of letting it escape.
+                Tela.Clica(p, "btnSimulacao_Click");
+                int n = Tela.Mensagens.Count;
+                Assert.True(n > 1);
+                escolhe(condicao, "Tabela Especial Alfa");
+                Tela.Bombeia(300);
+                Assert.True(Tela.Mensagens.Count > n);
+                Assert.All(Tela.Mensagens, m => Assert.StartsWith("Erro getEstoque()", m));
             }
             finally { Pedido.cabecalhoPedido_.limpaTabelasTemp(); Tela.Fecha(); }
         }

@@ -79,10 +79,38 @@ namespace ZenriVia.Tests
                 System.IO.File.Move(fabricantes, fabricantes + ".x");
                 try { Assert.StartsWith("Erro - Erro getFabricante()", Sincroniza(principal)); }
                 finally { System.IO.File.Move(fabricantes + ".x", fabricantes); }
+                // Each banner arrow works on a list the update screen has cleared.
+                Tela.Clica(principal, "btnNextImage_Click");
+                principal.stopPropagandas();
+                Tela.Clica(principal, "btnPriorImage_Click");
+                Assert.NotNull(Tela.Campo<PictureBox>(principal, "picPromocoes").Image);
                 Tela.Clica(Tela.Painel<fConexao>(), "btnVoltar_Click");
                 Assert.Null(Tela.Painel<fConexao>());
             }
             finally { Tela.Fecha(); }
+        }
+
+        [Fact]
+        public void VersaoNovaQueNaoAbreOAtualizadorMostraOErro()
+        {
+            string versao = null;
+            try
+            {
+                fPrincipal principal = Entra();
+                versao = System.IO.Path.Combine(Portal.Dados, "versao.json");
+                System.IO.File.Move(versao, versao + ".x");
+                // The "updater" downloaded is a picture, which cannot be started.
+                System.IO.File.WriteAllText(versao, "{\"versao\": \"9.9.9\", \"urlDownload\": \"" + Portal.Url + "/img/banner1.png\"}");
+                Assert.Equal("Verificando Versão do Aplicativo", Sincroniza(principal));
+                Tela.Espera(() => Tela.Mensagens.Count >= 2);
+                Assert.Equal("A Aplicação será encerrada para a sua atualização!", Tela.Mensagens[0]);
+            }
+            finally
+            {
+                if (versao != null) { System.IO.File.Delete(versao); System.IO.File.Move(versao + ".x", versao); }
+                System.IO.File.Delete("update.exe");
+                Tela.Fecha();
+            }
         }
     }
 }
