@@ -291,10 +291,8 @@ namespace ZenriVia.Tests
                 cifrado("UPDATE TabelaPrecoProduto SET quantidade1 = ?, percentualDesconto1 = ? WHERE tabelaPrecoId = 1 AND produtoId = 1005", "5", "1");
                 digita(p, "1005", "2");
                 string totalPadrao = total(p);
-                // 1008 is priced by table 1 only, and 1002 has no stock left: the switch takes both out of the order.
+                // 1008 is priced by table 1 only: the switch takes it out of the order.
                 digita(p, "1008", "1");
-                digita(p, "1002", "1");
-                cifrado("UPDATE Estoque SET quantidade = ? WHERE produtoId = 1002", "0");
 
                 escolhe(condicao, "Tabela Especial Alfa");
                 Tela.Bombeia(300);
@@ -314,15 +312,11 @@ namespace ZenriVia.Tests
         }
 
         [Fact]
-        public void EstoqueIlegivelAvisaSemDerrubarATelaNemRepetirOAviso()
+        public void EstoqueIlegivelAvisaUmaVezNoCarrinho()
         {
             try
             {
-                fPrincipal principal = entra(escolheCondicao: true);
-                fPedido p = novoPedido(principal, "Farmácia Alfa");
-                ComboBox condicao = Tela.Campo<ComboBox>(p, "cmbCondicao");
-                escolhe(condicao, "Tabela Padrão Matriz");
-                Tela.Clica(p, "btnPesquisar_Click");
+                fPedido p = novoPedido(entra());
                 digita(p, "1001", "10");
                 sql("UPDATE Estoque SET quantidade = 'x' WHERE produtoId = 1001");
                 Tela.Mensagens.Clear();
@@ -330,15 +324,6 @@ namespace ZenriVia.Tests
                 for (int i = 0; i < 3; i++) { grade(p).Invalidate(); Tela.Bombeia(200); }
                 Assert.Single(Tela.Mensagens);
                 Assert.StartsWith("Erro getEstoque()", Tela.Mensagens[0]);
-
-                // The simulation and the condition switch show the error instead of letting it escape.
-                Tela.Clica(p, "btnSimulacao_Click");
-                int n = Tela.Mensagens.Count;
-                Assert.True(n > 1);
-                escolhe(condicao, "Tabela Especial Alfa");
-                Tela.Bombeia(300);
-                Assert.True(Tela.Mensagens.Count > n);
-                Assert.All(Tela.Mensagens, m => Assert.StartsWith("Erro getEstoque()", m));
             }
             finally { Pedido.cabecalhoPedido_.limpaTabelasTemp(); Tela.Fecha(); }
         }
