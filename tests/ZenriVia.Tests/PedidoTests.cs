@@ -21,6 +21,17 @@ namespace ZenriVia.Tests
                 return cmd.ExecuteScalar();
         }
 
+        /// <summary>Runs the SQL with the values stored as the program stores them (encrypted).</summary>
+        static void cifrado(string texto, params string[] valores)
+        {
+            using (var cmd = new SQLiteCommand(texto, MySqLite.getConn()))
+            {
+                foreach (string v in valores)
+                    cmd.Parameters.AddWithValue(null, System.Text.Encoding.Default.GetString(Service.Cripto.EncryptStringToBytes_Aes(v)));
+                cmd.ExecuteNonQuery();
+            }
+        }
+
         static fPrincipal entra(bool escolheCondicao = false)
         {
             fPrincipal principal = PortalTests.Entra(escolheCondicao: escolheCondicao);
@@ -296,6 +307,9 @@ namespace ZenriVia.Tests
                 Tela.Clica(p, "btnPesquisar_Click");
                 digita(p, "1001", "10");
                 Assert.Equal("8,63", celula(p, "1001", "colValorLiquido"));
+                // Table 1 gives 1005 a 1% first tier from 5 units: 2 units take no discount.
+                cifrado("UPDATE TabelaPrecoProduto SET quantidade1 = ?, percentualDesconto1 = ? WHERE tabelaPrecoId = 1 AND produtoId = 1005", "5", "1");
+                digita(p, "1005", "2");
                 string totalPadrao = total(p);
                 // 1008 is priced by table 1 only: the switch takes it out of the order.
                 digita(p, "1008", "1");
@@ -303,7 +317,7 @@ namespace ZenriVia.Tests
                 escolhe(condicao, "Tabela Especial Alfa");
                 Tela.Bombeia(300);
                 Assert.Equal(3, Pedido.cabecalhoPedido_.tabelaPreco_id);
-                Assert.Equal("1001", sql("SELECT group_concat(produto_id) FROM itempedidotemp"));
+                Assert.Equal("1001,1005", sql("SELECT group_concat(produto_id) FROM (SELECT produto_id FROM itempedidotemp ORDER BY produto_id)"));
                 Assert.NotEqual(totalPadrao, total(p));
                 Assert.Equal("8,29", celula(p, "1001", "colValorLiquido"));
 
@@ -313,6 +327,23 @@ namespace ZenriVia.Tests
                 Assert.Equal(total(p), linhas.Single(l => l.tabelaPrecoId == 3).total.ToString("N2"));
                 Assert.Equal(totalPadrao, linhas.Single(l => l.tabelaPrecoId == 1).total.ToString("N2"));
                 Assert.Equal(3, Pedido.cabecalhoPedido_.tabelaPreco_id);
+            }
+            finally { Pedido.cabecalhoPedido_.limpaTabelasTemp(); Tela.Fecha(); }
+        }
+
+        [Fact]
+        public void EstoqueIlegivelAvisaUmaVezNoCarrinho()
+        {
+            try
+            {
+                fPedido p = novoPedido(entra());
+                digita(p, "1001", "10");
+                sql("UPDATE Estoque SET quantidade = 'x' WHERE produtoId = 1001");
+                Tela.Mensagens.Clear();
+                Tela.Clica(p, "btnVerCarrinho_Click");
+                for (int i = 0; i < 3; i++) { grade(p).Invalidate(); Tela.Bombeia(200); }
+                Assert.Single(Tela.Mensagens);
+                Assert.StartsWith("Erro getEstoque()", Tela.Mensagens[0]);
             }
             finally { Pedido.cabecalhoPedido_.limpaTabelasTemp(); Tela.Fecha(); }
         }
