@@ -12,6 +12,6 @@ namespace ZenriVia.Model
         [DataMember]
         public PedidoDTO pedidoTemp;
         [DataMember]
-        public PedidoDTO2 responseFromProcessador;
+        public RetornoProcessador responseFromProcessador;
     }
 }

@@ -56,7 +56,7 @@ namespace ZenriVia.Model
     /// Reply root pairing the header with its item list; items stays null if the reply omits it.
     /// </summary>
     [DataContract]
-    public class PedidoDTO2
+    public class RetornoProcessador
     {
         [DataMember]
         public CabecalhoRetorno pedido { set; get; }
