@@ -49,7 +49,7 @@ namespace ZenriVia.Model
         /// Deletes all manufacturers and inserts the given list in one transaction, rolling back to
         /// the previous rows if any insert fails.
         /// </summary>
-        public static void processaListainitTableFabricante(List<Fabricante> emps)
+        public static void processaListaFabricante(List<Fabricante> emps)
         {
             SQLiteTransaction trans = null;
             try

@@ -957,7 +957,7 @@ namespace ZenriVia.Service
                 Stream resStream = objRequest.GetResponse().GetResponseStream();
                 DataContractJsonSerializer serializer = new DataContractJsonSerializer(typeof(List<Fabricante>));
                 List<Fabricante> clientes = serializer.ReadObject(resStream) as List<Fabricante>;
-                Fabricante.processaListainitTableFabricante(clientes);
+                Fabricante.processaListaFabricante(clientes);
             }
            
             catch (WebException e) when (e.Response != null)
