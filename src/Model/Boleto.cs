@@ -382,12 +382,12 @@ namespace ZenriVia.Model
         }
 
         /// <summary>
-        /// Replaces the whole stored set with emps. All existing rows are deleted, then each slip
+        /// Replaces the whole stored set with boletos. All existing rows are deleted, then each slip
         /// is inserted, and both steps run in one transaction. An empty list leaves the table
         /// empty. If any insert fails, the rollback restores the previous rows. Duplicates in the
         /// list are all inserted, because the table has no unique key.
         /// </summary>
-        public static void processaListaBoletos(List<Boleto> emps)
+        public static void processaListaBoletos(List<Boleto> boletos)
         {
             SQLiteTransaction transaction = null;
 
@@ -418,7 +418,7 @@ namespace ZenriVia.Model
                     " ( ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?) ";
 
                 command.CommandText = sql;
-                foreach (Boleto content in emps)
+                foreach (Boleto content in boletos)
                 {
 
                     // The parameters are cleared on each pass, because the same command is reused

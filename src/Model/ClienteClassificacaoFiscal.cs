@@ -70,7 +70,7 @@ namespace ZenriVia.Model
         /// <summary>
         /// Full replacement of the table in one transaction; an empty list clears it.
         /// </summary>
-        public static void processaListaClienteClassificacaoFiscal(List<ClienteClassificacaoFiscal> emps)
+        public static void processaListaClienteClassificacaoFiscal(List<ClienteClassificacaoFiscal> classificacoes)
         {
             SQLiteTransaction t1 = null;
             try
@@ -93,16 +93,16 @@ namespace ZenriVia.Model
 
                 comm.CommandText = sql;
 
-                foreach (ClienteClassificacaoFiscal emp in emps)
+                foreach (ClienteClassificacaoFiscal classificacao in classificacoes)
                 {
                     // Values bind by position in the order of the INSERT column list.
                     comm.Parameters.Clear();
-                    comm.Parameters.AddWithValue("id", emp.id);
-                    comm.Parameters.AddWithValue("clienteId", emp.clienteId);
-                    comm.Parameters.AddWithValue("codClassificacaoCliente", emp.codClassificacaoCliente);
-                    comm.Parameters.AddWithValue("codFilial", emp.codFilial);
-                    comm.Parameters.AddWithValue("empresaId", emp.empresaId);
-                    comm.Parameters.AddWithValue("idNfCliente", emp.idNfCliente);
+                    comm.Parameters.AddWithValue("id", classificacao.id);
+                    comm.Parameters.AddWithValue("clienteId", classificacao.clienteId);
+                    comm.Parameters.AddWithValue("codClassificacaoCliente", classificacao.codClassificacaoCliente);
+                    comm.Parameters.AddWithValue("codFilial", classificacao.codFilial);
+                    comm.Parameters.AddWithValue("empresaId", classificacao.empresaId);
+                    comm.Parameters.AddWithValue("idNfCliente", classificacao.idNfCliente);
                     comm.ExecuteNonQuery();
                 }
 

@@ -66,7 +66,7 @@ namespace ZenriVia.Model
         /// then commit; on error the old rows are restored and the exception rethrown with only its
         /// message.
         /// </summary>
-        public static void processaListaClienteTabelaPreco(List<ClienteTabelaPreco> emps)
+        public static void processaListaClienteTabelaPreco(List<ClienteTabelaPreco> clienteTabelas)
         {
             SQLiteTransaction t1 = null;
             try
@@ -89,15 +89,15 @@ namespace ZenriVia.Model
 
                 comm.CommandText = sql;
 
-                foreach (ClienteTabelaPreco emp in emps)
+                foreach (ClienteTabelaPreco clienteTabela in clienteTabelas)
                 {
                     // Cleared each pass because the four positional parameters would otherwise
                     // pile up across rows.
                     comm.Parameters.Clear();
-                    comm.Parameters.AddWithValue("id",emp.id );
-                    comm.Parameters.AddWithValue("clienteId",emp.clienteId );
-                    comm.Parameters.AddWithValue("grupoClienteId",emp.grupoClienteId);
-                    comm.Parameters.AddWithValue("tabelaPrecoId",emp.tabelaPrecoId);
+                    comm.Parameters.AddWithValue("id",clienteTabela.id );
+                    comm.Parameters.AddWithValue("clienteId",clienteTabela.clienteId );
+                    comm.Parameters.AddWithValue("grupoClienteId",clienteTabela.grupoClienteId);
+                    comm.Parameters.AddWithValue("tabelaPrecoId",clienteTabela.tabelaPrecoId);
                     comm.ExecuteNonQuery();
                 }
 

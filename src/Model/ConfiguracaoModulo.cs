@@ -114,7 +114,7 @@ namespace ZenriVia.Model
         /// Replaces every stored settings row with the given list inside one transaction; an empty
         /// list leaves the table empty.
         /// </summary>
-        public static void processaListaConfiguracaoModulo(List<ConfiguracaoModulo> est)
+        public static void processaListaConfiguracaoModulo(List<ConfiguracaoModulo> configuracoes)
         {
             SQLiteTransaction trans = null;
             SQLiteCommand cmd = null;
@@ -180,34 +180,34 @@ namespace ZenriVia.Model
                       " ?) ";
                 cmd.CommandText = sql;
 
-                foreach (ConfiguracaoModulo dmd in est)
+                foreach (ConfiguracaoModulo configuracao in configuracoes)
                 {
                     // The command is reused for every row, so the previous row's parameters must
                     // be cleared or they would pile up past the 23 placeholders.
                     cmd.Parameters.Clear();
-                    cmd.Parameters.AddWithValue("id", dmd.id);
-                    cmd.Parameters.AddWithValue("apiKeyAndroid", dmd.apiKeyAndroid);
-                    cmd.Parameters.AddWithValue("apiKeyIos", dmd.apiKeyIos);
-                    cmd.Parameters.AddWithValue("clienteUsaPrazoFixo", dmd.clienteUsaPrazoFixo);
-                    cmd.Parameters.AddWithValue("colunasVisiveisCarrinhoComprar", dmd.colunasVisiveisCarrinhoComprar);
-                    cmd.Parameters.AddWithValue("configuracaoEmailEnvioId", dmd.configuracaoEmailEnvioId);
-                    cmd.Parameters.AddWithValue("emailCadastro", dmd.emailCadastro);
-                    cmd.Parameters.AddWithValue("emailCopiaPedido", dmd.emailCopiaPedido);
-                    cmd.Parameters.AddWithValue("emailRecebimentoContato", dmd.emailRecebimentoContato);
-                    cmd.Parameters.AddWithValue("envioDocumentosObrigatorio", dmd.envioDocumentosObrigatorio);
-                    cmd.Parameters.AddWithValue("exibeDataValidadeLote", dmd.exibeDataValidadeLote);
-                    cmd.Parameters.AddWithValue("exibeDesconto", dmd.exibeDesconto);
-                    cmd.Parameters.AddWithValue("exibePrecoBruto", dmd.exibePrecoBruto);
-                    cmd.Parameters.AddWithValue("exibirCatalogo", dmd.exibirCatalogo);
-                    cmd.Parameters.AddWithValue("exibirTitulo", dmd.exibirTitulo);
-                    cmd.Parameters.AddWithValue("htmlInstitucional", dmd.htmlInstitucional);
-                    cmd.Parameters.AddWithValue("moduloId", dmd.moduloId);
-                    cmd.Parameters.AddWithValue("srcIframeMaps", dmd.srcIframeMaps);
-                    cmd.Parameters.AddWithValue("urlModulo", dmd.urlModulo);
-                    cmd.Parameters.AddWithValue("usaSubstituicaoTributaria", dmd.usaSubstituicaoTributaria);
-                    cmd.Parameters.AddWithValue("validarDocumentacao", dmd.validarDocumentacao);
-                    cmd.Parameters.AddWithValue("validarEstoque", dmd.validarEstoque);
-                    cmd.Parameters.AddWithValue("validarVendaProdutoControlado", dmd.validarVendaProdutoControlado); 
+                    cmd.Parameters.AddWithValue("id", configuracao.id);
+                    cmd.Parameters.AddWithValue("apiKeyAndroid", configuracao.apiKeyAndroid);
+                    cmd.Parameters.AddWithValue("apiKeyIos", configuracao.apiKeyIos);
+                    cmd.Parameters.AddWithValue("clienteUsaPrazoFixo", configuracao.clienteUsaPrazoFixo);
+                    cmd.Parameters.AddWithValue("colunasVisiveisCarrinhoComprar", configuracao.colunasVisiveisCarrinhoComprar);
+                    cmd.Parameters.AddWithValue("configuracaoEmailEnvioId", configuracao.configuracaoEmailEnvioId);
+                    cmd.Parameters.AddWithValue("emailCadastro", configuracao.emailCadastro);
+                    cmd.Parameters.AddWithValue("emailCopiaPedido", configuracao.emailCopiaPedido);
+                    cmd.Parameters.AddWithValue("emailRecebimentoContato", configuracao.emailRecebimentoContato);
+                    cmd.Parameters.AddWithValue("envioDocumentosObrigatorio", configuracao.envioDocumentosObrigatorio);
+                    cmd.Parameters.AddWithValue("exibeDataValidadeLote", configuracao.exibeDataValidadeLote);
+                    cmd.Parameters.AddWithValue("exibeDesconto", configuracao.exibeDesconto);
+                    cmd.Parameters.AddWithValue("exibePrecoBruto", configuracao.exibePrecoBruto);
+                    cmd.Parameters.AddWithValue("exibirCatalogo", configuracao.exibirCatalogo);
+                    cmd.Parameters.AddWithValue("exibirTitulo", configuracao.exibirTitulo);
+                    cmd.Parameters.AddWithValue("htmlInstitucional", configuracao.htmlInstitucional);
+                    cmd.Parameters.AddWithValue("moduloId", configuracao.moduloId);
+                    cmd.Parameters.AddWithValue("srcIframeMaps", configuracao.srcIframeMaps);
+                    cmd.Parameters.AddWithValue("urlModulo", configuracao.urlModulo);
+                    cmd.Parameters.AddWithValue("usaSubstituicaoTributaria", configuracao.usaSubstituicaoTributaria);
+                    cmd.Parameters.AddWithValue("validarDocumentacao", configuracao.validarDocumentacao);
+                    cmd.Parameters.AddWithValue("validarEstoque", configuracao.validarEstoque);
+                    cmd.Parameters.AddWithValue("validarVendaProdutoControlado", configuracao.validarVendaProdutoControlado); 
                     cmd.ExecuteNonQuery();
                 }
                 cmd.Dispose();

@@ -71,11 +71,11 @@ namespace ZenriVia.Model
                       " (?, ?) ";
                 cmd.CommandText = sql;
 
-                foreach (Empresa dmd in emps)
+                foreach (Empresa empresa in emps)
                 {
                     cmd.Parameters.Clear();
-                    cmd.Parameters.AddWithValue("id", dmd.id);
-                    cmd.Parameters.AddWithValue("descricao", dmd.descricao);
+                    cmd.Parameters.AddWithValue("id", empresa.id);
+                    cmd.Parameters.AddWithValue("descricao", empresa.descricao);
                     cmd.ExecuteNonQuery();
                 }
                 cmd.Dispose();

@@ -151,13 +151,13 @@ namespace ZenriVia.Model
                       " (?, ?, ?, ?) ";
                 cmd.CommandText = sql;
 
-                foreach (Estoque dmd in est)
+                foreach (Estoque estoque in est)
                 {
                     cmd.Parameters.Clear();
-                    cmd.Parameters.AddWithValue("id", dmd.id);
-                    cmd.Parameters.AddWithValue("empresaId", dmd.empresaId);
-                    cmd.Parameters.AddWithValue("produtoId", dmd.produtoId);
-                    cmd.Parameters.AddWithValue("quantidade", System.Text.Encoding.Default.GetString(Cripto.EncryptStringToBytes_Aes(dmd.quantidade.ToString())));
+                    cmd.Parameters.AddWithValue("id", estoque.id);
+                    cmd.Parameters.AddWithValue("empresaId", estoque.empresaId);
+                    cmd.Parameters.AddWithValue("produtoId", estoque.produtoId);
+                    cmd.Parameters.AddWithValue("quantidade", System.Text.Encoding.Default.GetString(Cripto.EncryptStringToBytes_Aes(estoque.quantidade.ToString())));
                     cmd.ExecuteNonQuery();
                 }
                 cmd.Dispose();

@@ -49,7 +49,7 @@ namespace ZenriVia.Model
         /// Deletes all manufacturers and inserts the given list in one transaction, rolling back to
         /// the previous rows if any insert fails.
         /// </summary>
-        public static void processaListaFabricante(List<Fabricante> emps)
+        public static void processaListaFabricante(List<Fabricante> fabricantes)
         {
             SQLiteTransaction trans = null;
             try
@@ -69,11 +69,11 @@ namespace ZenriVia.Model
                       " (?, ?) ";
                 cmd.CommandText = sql;
 
-                foreach (Fabricante dmd in emps)
+                foreach (Fabricante fabricante in fabricantes)
                 {
                     cmd.Parameters.Clear();
-                    cmd.Parameters.AddWithValue("id", dmd.id);
-                    cmd.Parameters.AddWithValue("nome", dmd.nome);
+                    cmd.Parameters.AddWithValue("id", fabricante.id);
+                    cmd.Parameters.AddWithValue("nome", fabricante.nome);
                     cmd.ExecuteNonQuery();
                 }
                 cmd.Dispose();

@@ -60,44 +60,44 @@ namespace ZenriVia.Model
         /// Replaces the whole table in one transaction; any failure rolls back and keeps the
         /// previous rows. An empty list clears the table.
         /// </summary>
-        public static void processaListaProdutoClassificacaoFiscal(List<ProdutoClassificacaoFiscal> est)
+        public static void processaListaProdutoClassificacaoFiscal(List<ProdutoClassificacaoFiscal> classificacoes)
         {
             SQLiteTransaction tr = null;
             try
             {
 
                 SQLiteConnection ct = MySqLite.getConn();
-                SQLiteCommand qEstoque = new SQLiteCommand(ct);
+                SQLiteCommand q = new SQLiteCommand(ct);
                 tr = ct.BeginTransaction();
 
                 string s;
 
                 s = "DELETE FROM ProdutoClassificacaoFiscal";
-                qEstoque.CommandText = s;
-                qEstoque.ExecuteNonQuery();
+                q.CommandText = s;
+                q.ExecuteNonQuery();
 
 
                 s = " INSERT INTO ProdutoClassificacaoFiscal " +
                     " (id, empresaId, codigoClassificacao, idNfProduto, produtoId)" +
                     " values " +
                     " (?, ?, ?, ?, ?)";
-                qEstoque.CommandText = s;
+                q.CommandText = s;
 
-                foreach (ProdutoClassificacaoFiscal p in est)
+                foreach (ProdutoClassificacaoFiscal p in classificacoes)
                 {
                     // Parameters are cleared each pass because the command is reused for every
                     // row.
-                    qEstoque.Parameters.Clear();
-                    qEstoque.Parameters.AddWithValue("id", p.id);
-                    qEstoque.Parameters.AddWithValue("empresaId", p.empresaId);
-                    qEstoque.Parameters.AddWithValue("codigoClassificacao", p.codigoClassificacao);
-                    qEstoque.Parameters.AddWithValue("idNfProduto", p.idNfProduto);
-                    qEstoque.Parameters.AddWithValue("produtoId", p.produtoId);
+                    q.Parameters.Clear();
+                    q.Parameters.AddWithValue("id", p.id);
+                    q.Parameters.AddWithValue("empresaId", p.empresaId);
+                    q.Parameters.AddWithValue("codigoClassificacao", p.codigoClassificacao);
+                    q.Parameters.AddWithValue("idNfProduto", p.idNfProduto);
+                    q.Parameters.AddWithValue("produtoId", p.produtoId);
 
-                    qEstoque.ExecuteNonQuery();
+                    q.ExecuteNonQuery();
                 }
 
-                qEstoque.Dispose();
+                q.Dispose();
 
                 tr.Commit();
 

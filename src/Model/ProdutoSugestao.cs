@@ -89,15 +89,15 @@ namespace ZenriVia.Model
                " (?, ?, ?)";
                 comm.CommandText = query;
 
-                foreach (var vendedorCliente in prods)
+                foreach (var sugestao in prods)
                 {
                     // The command is reused for each row, so the previous row's parameters must be
                     // cleared before new ones are added.
                     comm.Parameters.Clear();
 
-                    comm.Parameters.AddWithValue("id", vendedorCliente.id);
-                    comm.Parameters.AddWithValue("produtoId", vendedorCliente.produtoId);
-                    comm.Parameters.AddWithValue("statusProdutoSugestao", vendedorCliente.statusProdutoSugestao);
+                    comm.Parameters.AddWithValue("id", sugestao.id);
+                    comm.Parameters.AddWithValue("produtoId", sugestao.produtoId);
+                    comm.Parameters.AddWithValue("statusProdutoSugestao", sugestao.statusProdutoSugestao);
                     comm.ExecuteNonQuery();
                 }
                 comm.Dispose();

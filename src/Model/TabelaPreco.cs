@@ -109,7 +109,7 @@ namespace ZenriVia.Model
         /// Replaces every stored price list with the given batch. The delete and all the inserts
         /// run in one transaction, so either the full batch is stored or the old data stays.
         /// </summary>
-        public static void processaListaTabelaPreco(System.Collections.Generic.List<TabelaPreco> emps) 
+        public static void processaListaTabelaPreco(System.Collections.Generic.List<TabelaPreco> tabelas) 
         {
             SQLiteTransaction trans = null;
 
@@ -135,33 +135,33 @@ namespace ZenriVia.Model
                 command.CommandText = sql;
 
                 // An empty list leaves the table empty once the transaction commits.
-                foreach (var emp in emps)
+                foreach (var tabela in tabelas)
                 {
                     //Limpar os parametros, evitando erros caso esse comando seja chamando multiplas vezes.
                     command.Parameters.Clear();
 
-                    command.Parameters.AddWithValue("id", emp.id);
-                    command.Parameters.AddWithValue("nome", emp.nome);
-                    command.Parameters.AddWithValue("padrao", emp.padrao);
-                    command.Parameters.AddWithValue("dataCadastroPromocao", emp.dataCadastroPromocao);
-                    command.Parameters.AddWithValue("dataHoraFim", emp.dataHoraFim);
-                    command.Parameters.AddWithValue("dataHoraInicio", emp.dataHoraInicio);
-                    command.Parameters.AddWithValue("descricaoPromocao", emp.descricaoPromocao);
-                    command.Parameters.AddWithValue("empresaId", emp.empresaId);
-                    command.Parameters.AddWithValue("exclusiva", emp.exclusiva);
-                    command.Parameters.AddWithValue("percentualQuantidadePctExibicao", emp.percentualQuantidadePctExibicao);
-                    command.Parameters.AddWithValue("permiteMultiplosDoBrinde", emp.permiteMultiplosDoBrinde);
-                    command.Parameters.AddWithValue("prazoMedio", emp.prazoMedio);
-                    command.Parameters.AddWithValue("quantidadeItens", emp.quantidadeItens);
-                    command.Parameters.AddWithValue("quantidadePctCadastrado", emp.quantidadePctCadastrado);
-                    command.Parameters.AddWithValue("restringeCliente", emp.restringeCliente);
-                    command.Parameters.AddWithValue("tipoPromocao", emp.tipoPromocao);
-                    command.Parameters.AddWithValue("titulo", emp.titulo);
-                    command.Parameters.AddWithValue("usaAcrescimo", emp.usaAcrescimo);
-                    command.Parameters.AddWithValue("valorMinimoParcela", emp.valorMinimoParcela);
-                    command.Parameters.AddWithValue("valorMinimoPedido", emp.valorMinimoPedido);
-                    command.Parameters.AddWithValue("valorMinimoPromocao", emp.valorMinimoPromocao);
-                    command.Parameters.AddWithValue("valorPacote", emp.valorPacote);
+                    command.Parameters.AddWithValue("id", tabela.id);
+                    command.Parameters.AddWithValue("nome", tabela.nome);
+                    command.Parameters.AddWithValue("padrao", tabela.padrao);
+                    command.Parameters.AddWithValue("dataCadastroPromocao", tabela.dataCadastroPromocao);
+                    command.Parameters.AddWithValue("dataHoraFim", tabela.dataHoraFim);
+                    command.Parameters.AddWithValue("dataHoraInicio", tabela.dataHoraInicio);
+                    command.Parameters.AddWithValue("descricaoPromocao", tabela.descricaoPromocao);
+                    command.Parameters.AddWithValue("empresaId", tabela.empresaId);
+                    command.Parameters.AddWithValue("exclusiva", tabela.exclusiva);
+                    command.Parameters.AddWithValue("percentualQuantidadePctExibicao", tabela.percentualQuantidadePctExibicao);
+                    command.Parameters.AddWithValue("permiteMultiplosDoBrinde", tabela.permiteMultiplosDoBrinde);
+                    command.Parameters.AddWithValue("prazoMedio", tabela.prazoMedio);
+                    command.Parameters.AddWithValue("quantidadeItens", tabela.quantidadeItens);
+                    command.Parameters.AddWithValue("quantidadePctCadastrado", tabela.quantidadePctCadastrado);
+                    command.Parameters.AddWithValue("restringeCliente", tabela.restringeCliente);
+                    command.Parameters.AddWithValue("tipoPromocao", tabela.tipoPromocao);
+                    command.Parameters.AddWithValue("titulo", tabela.titulo);
+                    command.Parameters.AddWithValue("usaAcrescimo", tabela.usaAcrescimo);
+                    command.Parameters.AddWithValue("valorMinimoParcela", tabela.valorMinimoParcela);
+                    command.Parameters.AddWithValue("valorMinimoPedido", tabela.valorMinimoPedido);
+                    command.Parameters.AddWithValue("valorMinimoPromocao", tabela.valorMinimoPromocao);
+                    command.Parameters.AddWithValue("valorPacote", tabela.valorPacote);
 
                     command.ExecuteNonQuery();                    
                 }
