@@ -90,9 +90,9 @@ namespace ZenriVia.Model
         {
             try
             {
-                SQLiteConnection getConn = ZenriVia.Banco.MySqLite.getConn();
+                SQLiteConnection conn = ZenriVia.Banco.MySqLite.getConn();
 
-                SQLiteCommand cm = new SQLiteCommand(getConn);
+                SQLiteCommand cm = new SQLiteCommand(conn);
                 string sql = " CREATE TABLE IF NOT EXISTS Produto ( "
                             + " id INTEGER, bula VARCHAR(1000), codigoBarra VARCHAR(20), codigoGrupoProduto INTEGER, controlado INTEGER, "
                             + " dataVencimento VARCHAR(20), fabricanteId INTEGER, farmaciaPopular INTEGER, ipi NUMERIC, nome VARCHAR(200), principioAtivo VARCHAR(200), qtdeCaixa INTEGER, resumo VARCHAR(1000), statusAtivo INTEGER, valorFabrica TEXT, valorUltimaCompra TEXT "
@@ -126,7 +126,7 @@ namespace ZenriVia.Model
                     // recreated from the same DDL and refilled. The index is dropped first because
                     // it would follow the renamed table; the later CREATE INDEX IF NOT EXISTS
                     // would then see the name as taken and leave the new table without an index.
-                    SQLiteCommand cm2 = new SQLiteCommand(getConn);
+                    SQLiteCommand cm2 = new SQLiteCommand(conn);
                     cm2.CommandText = "DROP INDEX IF EXISTS IDX_PRODUTO_";
                     cm2.ExecuteNonQuery();
 
@@ -141,7 +141,7 @@ namespace ZenriVia.Model
 
                     // The copy brings the prices over as plain text first. The UPDATE loop below
                     // then replaces them with the encrypted form, matched by id.
-                    SQLiteCommand cmInsert = new SQLiteCommand(getConn);
+                    SQLiteCommand cmInsert = new SQLiteCommand(conn);
                     cmInsert.CommandText = " INSERT INTO Produto "
                         + " ( id, bula, codigoBarra, codigoGrupoProduto, controlado, dataVencimento, fabricanteId, "
                         + "   farmaciaPopular, ipi, nome, principioAtivo, qtdeCaixa, resumo, statusAtivo, valorFabrica, "

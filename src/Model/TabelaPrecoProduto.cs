@@ -128,9 +128,9 @@ namespace ZenriVia.Model
 
                 comm.CommandText = "PRAGMA table_info(TabelaPrecoProduto)";
                 SQLiteDataReader sqldr = comm.ExecuteReader();
-                // Despite its name, this flag is true when the old layout is detected, meaning the
+                // This flag is true when the old layout is detected, meaning the
                 // values still need encrypting.
-                bool criptografado = false;
+                bool precisaCriptografar = false;
                 
                 while (sqldr.Read())
                 {
@@ -141,7 +141,7 @@ namespace ZenriVia.Model
                     if (sqldr["name"].ToString().Trim().Equals("percentualDesconto", StringComparison.OrdinalIgnoreCase)
                         && sqldr["type"].ToString().Trim().Equals("NUMERIC", StringComparison.OrdinalIgnoreCase))
                     {
-                        criptografado = true;
+                        precisaCriptografar = true;
                         break;
                     }
                 }
@@ -152,7 +152,7 @@ namespace ZenriVia.Model
                 // across the rename and would block the new CREATE INDEX. The table is renamed and
                 // then recreated with the same SQL, the rows are copied unchanged, and then the
                 // encrypted columns are rewritten row by row from the old copy.
-                if (criptografado)
+                if (precisaCriptografar)
                 {
                     SQLiteCommand comm2 = new SQLiteCommand(con);
                     comm2.CommandText = "DROP INDEX IF EXISTS IDX_TABELAPRECOPRODUTO_";
