@@ -149,7 +149,7 @@ namespace ZenriVia.Model
                                     lini.codBarra = codBarra;
                                     // The field holds the quantity times 100; integer division
                                     // drops the fraction, so "000000150" gives 1.
-                                    lini.qnt = Convert.ToInt32(Convert.ToInt32(qnt) / 100);
+                                    lini.qnt = Convert.ToInt32(qnt) / 100;
                                     pedidos.Add(lini);
                                 }
                             }
@@ -205,7 +205,7 @@ namespace ZenriVia.Model
                                 {
                                     var lini = new ProdutoFalta();
                                     lini.idProduto = idProduto;
-                                    lini.qnt = Convert.ToInt32(Convert.ToInt32(qnt));
+                                    lini.qnt = Convert.ToInt32(qnt);
                                     pedidos.Add(lini);
                                 }
                             }
