@@ -294,19 +294,19 @@ namespace ZenriVia.Model
                 Int32.TryParse(mask, out numeroProdutoId);
                 string valorMask = null;
 
-                if (tipoPesquisa == 0 && mask.Length > 0)
+                if (tipoPesquisa == ProdutoDisplay.PSQ_CODIGO && mask.Length > 0)
                     sql += " AND prod.id = " + numeroProdutoId;
-                else if (tipoPesquisa == 1 && mask.Length > 0)
+                else if (tipoPesquisa == ProdutoDisplay.PSQ_NOME && mask.Length > 0)
                     sql += " AND prod.nome like @mask";
-                else if (tipoPesquisa == 2 && mask.Length > 0)
+                else if (tipoPesquisa == ProdutoDisplay.PSQ_PRINCIPIOATIVO && mask.Length > 0)
                     sql += " AND prod.principioAtivo like @mask";
-                else if (tipoPesquisa == 3 && mask.Length > 0)
+                else if (tipoPesquisa == ProdutoDisplay.PSQ_LABORATORIO && mask.Length > 0)
                     sql += " AND fab.nome like @mask";
-                else if (tipoPesquisa == 4 && mask.Length > 0)
+                else if (tipoPesquisa == ProdutoDisplay.PSQ_CODBARRA && mask.Length > 0)
                     sql += " AND prod.codigoBarra like @mask";
                 // The LIKE pattern is wrapped in % on both sides, so the text may match anywhere.
                 // For example, "dip" matches "Dipirona".
-                if (tipoPesquisa >= 1 && tipoPesquisa <= 4 && mask.Length > 0)
+                if (tipoPesquisa >= ProdutoDisplay.PSQ_NOME && tipoPesquisa <= ProdutoDisplay.PSQ_CODBARRA && mask.Length > 0)
                     valorMask = "%" + mask + "%";
 
                 // GROUP BY prod.id keeps one row per product even when several item, suggestion or
@@ -505,17 +505,17 @@ namespace ZenriVia.Model
                 Int32.TryParse(mask, out numeroProdutoId);
                 string valorMask = null;
 
-                if (tipoPesquisa == 0 && mask.Length > 0)
+                if (tipoPesquisa == ProdutoDisplay.PSQ_CODIGO && mask.Length > 0)
                     sql += " AND prod.id = " + numeroProdutoId;
-                else if (tipoPesquisa == 1 && mask.Length > 0)
+                else if (tipoPesquisa == ProdutoDisplay.PSQ_NOME && mask.Length > 0)
                     sql += " AND prod.nome like @mask";
-                else if (tipoPesquisa == 2 && mask.Length > 0)
+                else if (tipoPesquisa == ProdutoDisplay.PSQ_PRINCIPIOATIVO && mask.Length > 0)
                     sql += " AND prod.principioAtivo like @mask";
-                else if (tipoPesquisa == 3 && mask.Length > 0)
+                else if (tipoPesquisa == ProdutoDisplay.PSQ_LABORATORIO && mask.Length > 0)
                     sql += " AND fab.nome like @mask";
-                else if (tipoPesquisa == 4 && mask.Length > 0)
+                else if (tipoPesquisa == ProdutoDisplay.PSQ_CODBARRA && mask.Length > 0)
                     sql += " AND prod.codigoBarra like @mask";
-                if (tipoPesquisa >= 1 && tipoPesquisa <= 4 && mask.Length > 0)
+                if (tipoPesquisa >= ProdutoDisplay.PSQ_NOME && tipoPesquisa <= ProdutoDisplay.PSQ_CODBARRA && mask.Length > 0)
                     valorMask = "%" + mask + "%";
 
                 // After suggestion and name, rows are ordered by the best net price. That is the
@@ -662,26 +662,26 @@ namespace ZenriVia.Model
                 Int32.TryParse(mask, out numeroProdutoId);
                 string valorMask = null;
 
-                if (tipoPesquisa == 0 && mask.Length > 0)
+                if (tipoPesquisa == ProdutoDisplay.PSQ_CODIGO && mask.Length > 0)
                     sql += " AND prod.id = " + numeroProdutoId;
-                else if (tipoPesquisa == 1 && mask.Length > 0)
+                else if (tipoPesquisa == ProdutoDisplay.PSQ_NOME && mask.Length > 0)
                     sql += " AND prod.nome like @mask";
-                else if (tipoPesquisa == 2 && mask.Length > 0)
+                else if (tipoPesquisa == ProdutoDisplay.PSQ_PRINCIPIOATIVO && mask.Length > 0)
                     sql += " AND prod.principioAtivo like @mask";
-                else if (tipoPesquisa == 3 && mask.Length > 0)
+                else if (tipoPesquisa == ProdutoDisplay.PSQ_LABORATORIO && mask.Length > 0)
                     sql += " AND fab.nome like @mask";
-                else if (tipoPesquisa == 4 && mask.Length > 0)
+                else if (tipoPesquisa == ProdutoDisplay.PSQ_CODBARRA && mask.Length > 0)
                     sql += " AND prod.codigoBarra = @mask";
                 // Barcode search is an exact match on the trimmed text, not a LIKE pattern. The
                 // other text searches stay substring matches.
-                if (tipoPesquisa >= 1 && tipoPesquisa <= 3 && mask.Length > 0)
+                if (tipoPesquisa >= ProdutoDisplay.PSQ_NOME && tipoPesquisa <= ProdutoDisplay.PSQ_LABORATORIO && mask.Length > 0)
                     valorMask = "%" + mask + "%";
-                else if (tipoPesquisa == 4 && mask.Length > 0)
+                else if (tipoPesquisa == ProdutoDisplay.PSQ_CODBARRA && mask.Length > 0)
                     valorMask = mask.Trim();
                 if (Parametros.modoEscolheCondicao)
                 {
                     // A ordenação deve ser por nome do produto pois cada tipo de condição de negociação pode ter preços diferentes para a mesma faixa
-                    if (tipoPesquisa != -1)
+                    if (tipoPesquisa != ProdutoDisplay.PSQ_NULL)
                         sql += " ORDER BY prod_sug.produtoid DESC, prod.nome";
                 }
                 else
