@@ -718,8 +718,8 @@ namespace ZenriVia.Service
                 objRequest.Headers.Add("Authorization", "Bearer " + token);
                 Stream resStream = objRequest.GetResponse().GetResponseStream();
                 DataContractJsonSerializer serializer = new DataContractJsonSerializer(typeof(List<TabelaPrecoProduto>));
-                List<TabelaPrecoProduto> clientes = serializer.ReadObject(resStream) as List<TabelaPrecoProduto>;
-                TabelaPrecoProduto.processaListaTabelaPrecoProduto(clientes);
+                List<TabelaPrecoProduto> tabelaPrecoProdutos = serializer.ReadObject(resStream) as List<TabelaPrecoProduto>;
+                TabelaPrecoProduto.processaListaTabelaPrecoProduto(tabelaPrecoProdutos);
             }
             catch (WebException e) when (e.Response != null)
             {
@@ -824,8 +824,8 @@ namespace ZenriVia.Service
                 objRequest.Headers.Add("Authorization", "Bearer " + token);
                 Stream resStream = objRequest.GetResponse().GetResponseStream();
                 DataContractJsonSerializer serializer = new DataContractJsonSerializer(typeof(List<SbtGalrizoTributacao>));
-                List<SbtGalrizoTributacao> cm = serializer.ReadObject(resStream) as List<SbtGalrizoTributacao>;
-                SbtGalrizoTributacao.processaListaSbtGalrizoTributacao(cm);
+                List<SbtGalrizoTributacao> tributacoes = serializer.ReadObject(resStream) as List<SbtGalrizoTributacao>;
+                SbtGalrizoTributacao.processaListaSbtGalrizoTributacao(tributacoes);
             }
             catch (WebException e) when (e.Response != null)
             {
@@ -850,8 +850,8 @@ namespace ZenriVia.Service
                 objRequest.Headers.Add("Authorization", "Bearer " + token);
                 Stream resStream = objRequest.GetResponse().GetResponseStream();
                 DataContractJsonSerializer serializer = new DataContractJsonSerializer(typeof(List<SbtGalrizoTributacaoPrecoBase>));
-                List<SbtGalrizoTributacaoPrecoBase> cm = serializer.ReadObject(resStream) as List<SbtGalrizoTributacaoPrecoBase>;
-                SbtGalrizoTributacaoPrecoBase.processaListaSbtGalrizoTributacaoPrecoBase(cm);
+                List<SbtGalrizoTributacaoPrecoBase> precosBase = serializer.ReadObject(resStream) as List<SbtGalrizoTributacaoPrecoBase>;
+                SbtGalrizoTributacaoPrecoBase.processaListaSbtGalrizoTributacaoPrecoBase(precosBase);
             }
             catch (WebException e) when (e.Response != null)
             {
@@ -876,8 +876,8 @@ namespace ZenriVia.Service
                 objRequest.Headers.Add("Authorization", "Bearer " + token);
                 Stream resStream = objRequest.GetResponse().GetResponseStream();
                 DataContractJsonSerializer serializer = new DataContractJsonSerializer(typeof(List<SbtBelletia>));
-                List<SbtBelletia> cm = serializer.ReadObject(resStream) as List<SbtBelletia>;
-                SbtBelletia.processaListaSbtBelletia(cm);
+                List<SbtBelletia> sbtBelletias = serializer.ReadObject(resStream) as List<SbtBelletia>;
+                SbtBelletia.processaListaSbtBelletia(sbtBelletias);
             }
             catch (WebException e) when (e.Response != null)
             {
@@ -902,8 +902,8 @@ namespace ZenriVia.Service
                 objRequest.Headers.Add("Authorization", "Bearer " + token);
                 Stream resStream = objRequest.GetResponse().GetResponseStream();
                 DataContractJsonSerializer serializer = new DataContractJsonSerializer(typeof(List<SbtJalderel>));
-                List<SbtJalderel> cm = serializer.ReadObject(resStream) as List<SbtJalderel>;
-                SbtJalderel.processaListaSbtJalderel(cm);
+                List<SbtJalderel> sbtJalderels = serializer.ReadObject(resStream) as List<SbtJalderel>;
+                SbtJalderel.processaListaSbtJalderel(sbtJalderels);
             }
             catch (WebException e) when (e.Response != null)
             {
@@ -929,8 +929,8 @@ namespace ZenriVia.Service
                 objRequest.Headers.Add("Authorization", "Bearer " + token);
                 Stream resStream = objRequest.GetResponse().GetResponseStream();
                 DataContractJsonSerializer serializer = new DataContractJsonSerializer(typeof(List<ClienteTabelaPreco>));
-                List<ClienteTabelaPreco> clientes = serializer.ReadObject(resStream) as List<ClienteTabelaPreco>;
-                ClienteTabelaPreco.processaListaClienteTabelaPreco(clientes);
+                List<ClienteTabelaPreco> clienteTabelasPreco = serializer.ReadObject(resStream) as List<ClienteTabelaPreco>;
+                ClienteTabelaPreco.processaListaClienteTabelaPreco(clienteTabelasPreco);
             }
             catch (WebException e) when (e.Response != null)
             {
@@ -956,8 +956,8 @@ namespace ZenriVia.Service
                 objRequest.Headers.Add("Authorization", "Bearer " + token);
                 Stream resStream = objRequest.GetResponse().GetResponseStream();
                 DataContractJsonSerializer serializer = new DataContractJsonSerializer(typeof(List<Fabricante>));
-                List<Fabricante> clientes = serializer.ReadObject(resStream) as List<Fabricante>;
-                Fabricante.processaListainitTableFabricante(clientes);
+                List<Fabricante> fabricantes = serializer.ReadObject(resStream) as List<Fabricante>;
+                Fabricante.processaListainitTableFabricante(fabricantes);
             }
            
             catch (WebException e) when (e.Response != null)
@@ -984,8 +984,8 @@ namespace ZenriVia.Service
                 objRequest.Headers.Add("Authorization", "Bearer " + token);
                 Stream resStream = objRequest.GetResponse().GetResponseStream();
                 DataContractJsonSerializer serializer = new DataContractJsonSerializer(typeof(List<TabelaPreco>));
-                List<TabelaPreco> clientes = serializer.ReadObject(resStream) as List<TabelaPreco>;
-                TabelaPreco.processaListaTabelaPreco(clientes);
+                List<TabelaPreco> tabelasPreco = serializer.ReadObject(resStream) as List<TabelaPreco>;
+                TabelaPreco.processaListaTabelaPreco(tabelasPreco);
             }
 
             catch (WebException e) when (e.Response != null)
@@ -1065,8 +1065,8 @@ namespace ZenriVia.Service
                 objRequest.Headers.Add("Authorization", "Bearer " + token);
                 Stream resStream = objRequest.GetResponse().GetResponseStream();
                 DataContractJsonSerializer serializer = new DataContractJsonSerializer(typeof(List<ClienteClassificacaoFiscal>));
-                List<ClienteClassificacaoFiscal> pcfs = serializer.ReadObject(resStream) as List<ClienteClassificacaoFiscal>;
-                ClienteClassificacaoFiscal.processaListaClienteClassificacaoFiscal(pcfs);
+                List<ClienteClassificacaoFiscal> ccfs = serializer.ReadObject(resStream) as List<ClienteClassificacaoFiscal>;
+                ClienteClassificacaoFiscal.processaListaClienteClassificacaoFiscal(ccfs);
             }
             catch (WebException e) when (e.Response != null)
             {
@@ -1118,8 +1118,8 @@ namespace ZenriVia.Service
                 objRequest.Headers.Add("Authorization", "Bearer " + token);
                 Stream resStream = objRequest.GetResponse().GetResponseStream();
                 DataContractJsonSerializer serializer = new DataContractJsonSerializer(typeof(List<Boleto>));
-                List<Boleto> titulos = serializer.ReadObject(resStream) as List<Boleto>;
-                Boleto.processaListaBoletos(titulos);
+                List<Boleto> boletos = serializer.ReadObject(resStream) as List<Boleto>;
+                Boleto.processaListaBoletos(boletos);
             }
             catch (WebException e) when (e.Response != null)
             {
@@ -1145,8 +1145,8 @@ namespace ZenriVia.Service
                 objRequest.Headers.Add("Authorization", "Bearer " + token);
                 Stream resStream = objRequest.GetResponse().GetResponseStream();
                 DataContractJsonSerializer serializer = new DataContractJsonSerializer(typeof(List<RetornoPedido>));
-                List<RetornoPedido> titulos = serializer.ReadObject(resStream) as List<RetornoPedido>;
-                RetornoPedido.processaListaRetornoPedido(titulos);
+                List<RetornoPedido> retornosPedido = serializer.ReadObject(resStream) as List<RetornoPedido>;
+                RetornoPedido.processaListaRetornoPedido(retornosPedido);
             }
             catch (WebException e) when (e.Response != null)
             {
@@ -1171,8 +1171,8 @@ namespace ZenriVia.Service
                 objRequest.Headers.Add("Authorization", "Bearer " + token);
                 Stream resStream = objRequest.GetResponse().GetResponseStream();
                 DataContractJsonSerializer serializer = new DataContractJsonSerializer(typeof(List<RetornoItemPedido>));
-                List<RetornoItemPedido> titulos = serializer.ReadObject(resStream) as List<RetornoItemPedido>;
-                RetornoItemPedido.processaListaRetornoItemPedido(titulos);
+                List<RetornoItemPedido> retornosItemPedido = serializer.ReadObject(resStream) as List<RetornoItemPedido>;
+                RetornoItemPedido.processaListaRetornoItemPedido(retornosItemPedido);
             }
             catch (WebException e) when (e.Response != null)
             {
