@@ -240,8 +240,7 @@ namespace ZenriVia.Service
                     }
                 }
                 postParameters.Add("strRequest", data);
-                String r = "Someone";
-                Web.MultipartFormDataPost(URL + "/open/cadastro/save", r, postParameters).Close();
+                Web.MultipartFormDataPost(URL + "/open/cadastro/save", "Someone", postParameters).Close();
 
                 return null;
             }
@@ -319,8 +318,7 @@ namespace ZenriVia.Service
                     }
                 }
                 postParameters.Add("strRequest", data);
-                String r = "Someone";
-                Web.MultipartFormDataPost(URL + "/api/cliente/atualizar/documentos", r, postParameters).Close();
+                Web.MultipartFormDataPost(URL + "/api/cliente/atualizar/documentos", "Someone", postParameters).Close();
 
                 return null;
             }
@@ -475,8 +473,7 @@ namespace ZenriVia.Service
                 MemoryStream ms2 = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(resresult));
 
                 serializer = new DataContractJsonSerializer(typeof(PedidoDTO));
-                PedidoDTO pedresult = (PedidoDTO)serializer.ReadObject(ms2);
-                return pedresult;
+                return (PedidoDTO)serializer.ReadObject(ms2);
             }
             catch (WebException e) when (e.Response != null)
             {
@@ -527,8 +524,7 @@ namespace ZenriVia.Service
                 MemoryStream ms2 = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(resresult));
 
                 serializer = new DataContractJsonSerializer(typeof(PedidoDTOroot));
-                PedidoDTOroot pedresult = (PedidoDTOroot)serializer.ReadObject(ms2);
-                return pedresult;
+                return (PedidoDTOroot)serializer.ReadObject(ms2);
             }
             catch (WebException e) when (e.Response != null)
             {
