@@ -147,7 +147,7 @@ namespace ZenriVia.ST
 
                 try
                 {
-                    precoBaseIcmsRetido = System.Convert.ToDouble(ePrecoBase);
+                    precoBaseIcmsRetido = ePrecoBase;
                 }
                 catch
                 {
@@ -156,7 +156,7 @@ namespace ZenriVia.ST
 
                 try
                 {
-                    valorBaseNormal = System.Convert.ToDouble(ePrecoVenda);
+                    valorBaseNormal = ePrecoVenda;
                 }
                 catch
                 {
@@ -165,7 +165,7 @@ namespace ZenriVia.ST
 
                 try
                 {
-                    descontoNormal = System.Convert.ToDouble(eDescontoNormal);
+                    descontoNormal = eDescontoNormal;
                 }
                 catch
                 {
