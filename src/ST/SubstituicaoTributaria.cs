@@ -37,7 +37,7 @@ namespace ZenriVia.ST
                 double retVal = 0;
 
                 // busca a classificaçao ao produto
-                ZenriVia.Model.ProdutoClassificacaoFiscal produtoClassificacaoFiscal = ZenriVia.Model.ProdutoClassificacaoFiscal.obterProdutoClassificacaoFiscal(empresaId.ToString(), produtoId.ToString());
+                ZenriVia.Model.ProdutoClassificacaoFiscal produtoClassificacaoFiscal = ZenriVia.Model.ProdutoClassificacaoFiscal.obterProdutoClassificacaoFiscal(empresaId.ToString(), produtoId);
                 if (produtoClassificacaoFiscal == null)
                     return 0;
 
@@ -328,7 +328,7 @@ namespace ZenriVia.ST
                 double retVal = 0;
 
                 // busca a classificaçao ao produto
-                ZenriVia.Model.ProdutoClassificacaoFiscal produtoClassificacaoFiscal = ZenriVia.Model.ProdutoClassificacaoFiscal.obterProdutoClassificacaoFiscal(empresaId.ToString(), produtoId.ToString());
+                ZenriVia.Model.ProdutoClassificacaoFiscal produtoClassificacaoFiscal = ZenriVia.Model.ProdutoClassificacaoFiscal.obterProdutoClassificacaoFiscal(empresaId.ToString(), produtoId);
                 if (produtoClassificacaoFiscal == null)
                     return 0;
 
