@@ -47,38 +47,38 @@ namespace ZenriVia.ST
                 if (sbtBelletia == null)
                     return 0;
 
-                double alqCresbt = 0;
-                double alqDebsbt = 0;
+                double baseCresbt = 0;
+                double baseDebsbt = 0;
                 double valorRessarcimento = 0;
                 //
                 switch (sbtBelletia.codPrcbasdebsbt.Trim())
                 {
-                    case "X": alqDebsbt = 0; break; // «  pauta fiscal
-                    case "L": alqDebsbt = precoLiquidoVenda; break; //  « preço líquido
-                    case "B": alqDebsbt = precoBrutoVenda; break; // «  preço base – preço que já foi aplicado o percentual de margem
-                    case "M": alqDebsbt = valorMaxConsumidor; break; // «  preço base máximo a consumidor
-                    case "V": alqDebsbt = precoBrutoVenda; break; // «  preco de Venda (preco tabela que é base de calculo do icms proprio)
-                    case "F": alqDebsbt = valorFabrica; break; // «  preço base fábrica
-                    case "P": alqDebsbt = valorFarmaciaPopular; break; // «  75 – preço base de farmácia popular díaria
-                    case "C": alqDebsbt = valorUltimaCompra; break; // «  85 – preço base ultima compra
+                    case "X": baseDebsbt = 0; break; // «  pauta fiscal
+                    case "L": baseDebsbt = precoLiquidoVenda; break; //  « preço líquido
+                    case "B": baseDebsbt = precoBrutoVenda; break; // «  preço base – preço que já foi aplicado o percentual de margem
+                    case "M": baseDebsbt = valorMaxConsumidor; break; // «  preço base máximo a consumidor
+                    case "V": baseDebsbt = precoBrutoVenda; break; // «  preco de Venda (preco tabela que é base de calculo do icms proprio)
+                    case "F": baseDebsbt = valorFabrica; break; // «  preço base fábrica
+                    case "P": baseDebsbt = valorFarmaciaPopular; break; // «  75 – preço base de farmácia popular díaria
+                    case "C": baseDebsbt = valorUltimaCompra; break; // «  85 – preço base ultima compra
                 }
 
                 // The credit base follows codPrcbascresbt on its own, so it can use a different
                 // price than the debit base. An unlisted code gives a zero credit.
                 switch (sbtBelletia.codPrcbascresbt.Trim())
                 {
-                    case "X": alqCresbt = 0; break; // «  pauta fiscal
-                    case "L": alqCresbt = precoLiquidoVenda; break; //  « preço líquido
-                    case "B": alqCresbt = precoBrutoVenda; break; // «  preço base – preço que já foi aplicado o percentual de margem
-                    case "M": alqCresbt = valorMaxConsumidor; break; // «  preço base máximo a consumidor
-                    case "V": alqCresbt = precoBrutoVenda; break; // «  preco de Venda (preco tabela que é base de calculo do icms proprio)
-                    case "F": alqCresbt = valorFabrica; break; // «  preço base fábrica
-                    case "P": alqCresbt = valorFarmaciaPopular; break; // «  75 – preço base de farmácia popular díaria
-                    case "C": alqCresbt = valorUltimaCompra; break; // «  85 – preço base ultima compra
+                    case "X": baseCresbt = 0; break; // «  pauta fiscal
+                    case "L": baseCresbt = precoLiquidoVenda; break; //  « preço líquido
+                    case "B": baseCresbt = precoBrutoVenda; break; // «  preço base – preço que já foi aplicado o percentual de margem
+                    case "M": baseCresbt = valorMaxConsumidor; break; // «  preço base máximo a consumidor
+                    case "V": baseCresbt = precoBrutoVenda; break; // «  preco de Venda (preco tabela que é base de calculo do icms proprio)
+                    case "F": baseCresbt = valorFabrica; break; // «  preço base fábrica
+                    case "P": baseCresbt = valorFarmaciaPopular; break; // «  75 – preço base de farmácia popular díaria
+                    case "C": baseCresbt = valorUltimaCompra; break; // «  85 – preço base ultima compra
                 }
 
                 // The refund base is chosen with codPrcbasdebsbt, the same code used for the debit
-                // base. So valorRessarcimento always equals alqDebsbt here.
+                // base. So valorRessarcimento always equals baseDebsbt here.
                 switch (sbtBelletia.codPrcbasdebsbt.Trim())
                 {
                     case "X": valorRessarcimento = 0; break; // «  pauta fiscal
@@ -97,7 +97,7 @@ namespace ZenriVia.ST
                 // rate alqCresbt on the credit base. Rates are percentages. For example, a debit
                 // base of 100 at 18 gives 18, and a credit base of 80 at 12 gives 9.6, so the
                 // result is 8.4.
-                retVal = ((((alqDebsbt * sbtBelletia.alqDebsbt) / 100) - ((alqCresbt * sbtBelletia.alqCresbt) / 100)));
+                retVal = ((((baseDebsbt * sbtBelletia.alqDebsbt) / 100) - ((baseCresbt * sbtBelletia.alqCresbt) / 100)));
                 // A credit larger than the debit is clamped to zero, so this method never returns
                 // a negative amount. The clamp happens before the refund share is added.
                 if (retVal < 0)
@@ -341,33 +341,33 @@ namespace ZenriVia.ST
                 if (sbtJalderel == null)
                     return 0;
 
-                double alqCresbt = 0;
-                double alqDebsbt = 0;
+                double baseCresbt = 0;
+                double baseDebsbt = 0;
                 switch (sbtJalderel.codPrcbasdebsbt.Trim())
                 {
-                    case "X": alqDebsbt = 0; break; // «  pauta fiscal
-                    case "L": alqDebsbt = precoLiquidoVenda; break; //  « preço líquido
-                    case "B": alqDebsbt = precoBrutoVenda; break; // «  preço base – preço que já foi aplicado o percentual de margem
-                    case "M": alqDebsbt = valorMaxConsumidor; break; // «  preço base máximo a consumidor
-                    case "F": alqDebsbt = valorFabrica; break; // «  preço base fábrica
-                    case "P": alqDebsbt = valorFarmaciaPopular; break; // «  75 – preço base de farmácia popular díaria
-                    case "C": alqDebsbt = valorUltimaCompra; break; // «  85 – preço base ultima compra
+                    case "X": baseDebsbt = 0; break; // «  pauta fiscal
+                    case "L": baseDebsbt = precoLiquidoVenda; break; //  « preço líquido
+                    case "B": baseDebsbt = precoBrutoVenda; break; // «  preço base – preço que já foi aplicado o percentual de margem
+                    case "M": baseDebsbt = valorMaxConsumidor; break; // «  preço base máximo a consumidor
+                    case "F": baseDebsbt = valorFabrica; break; // «  preço base fábrica
+                    case "P": baseDebsbt = valorFarmaciaPopular; break; // «  75 – preço base de farmácia popular díaria
+                    case "C": baseDebsbt = valorUltimaCompra; break; // «  85 – preço base ultima compra
                 }
 
                 switch (sbtJalderel.codPrcbascresbt.Trim())
                 {
-                    case "X": alqCresbt = 0; break; // «  pauta fiscal
-                    case "L": alqCresbt = precoLiquidoVenda; break; //  « preço líquido
-                    case "B": alqCresbt = precoBrutoVenda; break; // «  preço base – preço que já foi aplicado o percentual de margem
-                    case "M": alqCresbt = valorMaxConsumidor; break; // «  preço base máximo a consumidor
-                    case "F": alqCresbt = valorFabrica; break; // «  preço base fábrica
-                    case "P": alqCresbt = valorFarmaciaPopular; break; // «  75 – preço base de farmácia popular díaria
-                    case "C": alqCresbt = valorUltimaCompra; break; // «  85 – preço base ultima compra
+                    case "X": baseCresbt = 0; break; // «  pauta fiscal
+                    case "L": baseCresbt = precoLiquidoVenda; break; //  « preço líquido
+                    case "B": baseCresbt = precoBrutoVenda; break; // «  preço base – preço que já foi aplicado o percentual de margem
+                    case "M": baseCresbt = valorMaxConsumidor; break; // «  preço base máximo a consumidor
+                    case "F": baseCresbt = valorFabrica; break; // «  preço base fábrica
+                    case "P": baseCresbt = valorFarmaciaPopular; break; // «  75 – preço base de farmácia popular díaria
+                    case "C": baseCresbt = valorUltimaCompra; break; // «  85 – preço base ultima compra
                 }
 
                 // The debit rate applied to the debit base, minus the credit rate applied to the
                 // credit base, both as percentages.
-                retVal = ((alqDebsbt * sbtJalderel.alqDebsbt) / 100) - ((alqCresbt * sbtJalderel.alqCresbt) / 100);
+                retVal = ((baseDebsbt * sbtJalderel.alqDebsbt) / 100) - ((baseCresbt * sbtJalderel.alqCresbt) / 100);
 
 
 
