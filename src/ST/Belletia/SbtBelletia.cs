@@ -59,7 +59,7 @@ namespace ZenriVia.ST.Belletia
         /// Replaces the whole table from the list in one transaction. A failure rolls back and
         /// keeps the earlier rows.
         /// </summary>
-        public static void processaListaSbtBelletia(List<SbtBelletia> emps)
+        public static void processaListaSbtBelletia(List<SbtBelletia> sbtBelletias)
         {
             SQLiteTransaction trans = null;
             try
@@ -83,7 +83,7 @@ namespace ZenriVia.ST.Belletia
 
 
 
-                foreach (SbtBelletia item in emps)
+                foreach (SbtBelletia item in sbtBelletias)
                 {
                     cmd.Parameters.Clear();
                     cmd.Parameters.AddWithValue("alqCresbt", item.alqCresbt);

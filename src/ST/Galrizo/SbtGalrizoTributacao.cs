@@ -105,7 +105,7 @@ namespace ZenriVia.ST.Galrizo
         /// the old set or the new one, never a mix. An empty list leaves the table empty; a null
         /// list throws inside the try and rolls back.
         /// </summary>
-        public static void processaListaSbtGalrizoTributacao(List<SbtGalrizoTributacao> emps)
+        public static void processaListaSbtGalrizoTributacao(List<SbtGalrizoTributacao> tributacoes)
         {
             SQLiteTransaction transaction = null;
             try
@@ -133,27 +133,27 @@ namespace ZenriVia.ST.Galrizo
                 // One prepared statement reused for every row; Parameters.Clear is needed because
                 // AddWithValue appends, and without it the placeholder count would grow on each
                 // pass.
-                foreach (SbtGalrizoTributacao emp in emps)
+                foreach (SbtGalrizoTributacao tributacao in tributacoes)
                 {
                     command.Parameters.Clear();
                     // Placeholders are positional, so the order of these calls must match the
                     // column list in the INSERT, not the names passed here.
-                    command.Parameters.AddWithValue("empresaId", emp.empresaId);
-                    command.Parameters.AddWithValue("aliquotaIcms", emp.aliquotaIcms);
-                    command.Parameters.AddWithValue("aliquotaIcmsRet", emp.aliquotaIcmsRet);
-                    command.Parameters.AddWithValue("baseIcmsRet", emp.baseIcmsRet);
-                    command.Parameters.AddWithValue("baseRetDesc", emp.baseRetDesc);
-                    command.Parameters.AddWithValue("baseRetRep", emp.baseRetRep);
-                    command.Parameters.AddWithValue("codFilial", emp.codFilial);
-                    command.Parameters.AddWithValue("idNfCliente", emp.idNfCliente);
-                    command.Parameters.AddWithValue("idNfProduto", emp.idNfProduto);
-                    command.Parameters.AddWithValue("perredBaseIcms", emp.perredBaseIcms);
-                    command.Parameters.AddWithValue("redutorBaseIcmsRet", emp.redutorBaseIcmsRet);
-                    command.Parameters.AddWithValue("repasseIcms", emp.repasseIcms);
-                    command.Parameters.AddWithValue("utilizaIpi", emp.utilizaIpi);
-                    command.Parameters.AddWithValue("utilizaIpiIcms", emp.utilizaIpiIcms);
-                    command.Parameters.AddWithValue("utilizaIpiIcmsRetido", emp.utilizaIpiIcmsRetido);
-                    command.Parameters.AddWithValue("utilizaServicoIcmsRetido", emp.utilizaServicoIcmsRetido);
+                    command.Parameters.AddWithValue("empresaId", tributacao.empresaId);
+                    command.Parameters.AddWithValue("aliquotaIcms", tributacao.aliquotaIcms);
+                    command.Parameters.AddWithValue("aliquotaIcmsRet", tributacao.aliquotaIcmsRet);
+                    command.Parameters.AddWithValue("baseIcmsRet", tributacao.baseIcmsRet);
+                    command.Parameters.AddWithValue("baseRetDesc", tributacao.baseRetDesc);
+                    command.Parameters.AddWithValue("baseRetRep", tributacao.baseRetRep);
+                    command.Parameters.AddWithValue("codFilial", tributacao.codFilial);
+                    command.Parameters.AddWithValue("idNfCliente", tributacao.idNfCliente);
+                    command.Parameters.AddWithValue("idNfProduto", tributacao.idNfProduto);
+                    command.Parameters.AddWithValue("perredBaseIcms", tributacao.perredBaseIcms);
+                    command.Parameters.AddWithValue("redutorBaseIcmsRet", tributacao.redutorBaseIcmsRet);
+                    command.Parameters.AddWithValue("repasseIcms", tributacao.repasseIcms);
+                    command.Parameters.AddWithValue("utilizaIpi", tributacao.utilizaIpi);
+                    command.Parameters.AddWithValue("utilizaIpiIcms", tributacao.utilizaIpiIcms);
+                    command.Parameters.AddWithValue("utilizaIpiIcmsRetido", tributacao.utilizaIpiIcmsRetido);
+                    command.Parameters.AddWithValue("utilizaServicoIcmsRetido", tributacao.utilizaServicoIcmsRetido);
                     command.ExecuteNonQuery();
                 }
 
@@ -182,7 +182,7 @@ namespace ZenriVia.ST.Galrizo
         /// </summary>
         public static SbtGalrizoTributacao obterSbtGalrizoTributacao(string empresaId, string idNfCliente, string idNfProduto)
         {
-            SbtGalrizoTributacao emp = null;
+            SbtGalrizoTributacao tributacao = null;
             try
             {
                 SQLiteConnection conn = MySqLite.getConn();
@@ -200,154 +200,154 @@ namespace ZenriVia.ST.Galrizo
                 // up to SQLite's row order.
                 if (sqlite_datareader.Read())
                 {
-                    emp = new SbtGalrizoTributacao();
+                    tributacao = new SbtGalrizoTributacao();
 
                         // Each column is converted on its own so one bad or NULL value falls back
                         // to 0 or false without discarding the rest of the row.
                         try
                 {
-                    emp.empresaId = Convert.ToInt32(sqlite_datareader["empresaId"].ToString());
+                    tributacao.empresaId = Convert.ToInt32(sqlite_datareader["empresaId"].ToString());
                 }
                 catch
                 {
-                    emp.empresaId = 0;
+                    tributacao.empresaId = 0;
                 }
                         
                         try
                 {
-                    emp.aliquotaIcms = Convert.ToDouble(sqlite_datareader["aliquotaIcms"].ToString());
+                    tributacao.aliquotaIcms = Convert.ToDouble(sqlite_datareader["aliquotaIcms"].ToString());
                 }
                 catch
                 {
-                    emp.aliquotaIcms = 0;
+                    tributacao.aliquotaIcms = 0;
                 }
                         
                         try
                 {
-                    emp.aliquotaIcmsRet = Convert.ToDouble(sqlite_datareader["aliquotaIcmsRet"].ToString());
+                    tributacao.aliquotaIcmsRet = Convert.ToDouble(sqlite_datareader["aliquotaIcmsRet"].ToString());
                 }
                 catch
                 {
-                    emp.aliquotaIcmsRet = 0;
+                    tributacao.aliquotaIcmsRet = 0;
                 }
                         
                         try
                 {
-                    emp.baseIcmsRet = Convert.ToDouble(sqlite_datareader["baseIcmsRet"].ToString());
+                    tributacao.baseIcmsRet = Convert.ToDouble(sqlite_datareader["baseIcmsRet"].ToString());
                 }
                 catch
                 {
-                    emp.baseIcmsRet = 0;
+                    tributacao.baseIcmsRet = 0;
                 }
                         
                         try
                 {
                     // Convert.ToBoolean on text accepts only "True" or "False"; a stored 1 or 0
                     // reads back as "1"/"0", fails, and becomes false.
-                    emp.baseRetDesc = Convert.ToBoolean(sqlite_datareader["baseRetDesc"].ToString());
+                    tributacao.baseRetDesc = Convert.ToBoolean(sqlite_datareader["baseRetDesc"].ToString());
                 }
                 catch
                 {
-                    emp.baseRetDesc = false;
+                    tributacao.baseRetDesc = false;
                 }
                         
                         try
                 {
-                    emp.baseRetRep = Convert.ToBoolean(sqlite_datareader["baseRetRep"].ToString());
+                    tributacao.baseRetRep = Convert.ToBoolean(sqlite_datareader["baseRetRep"].ToString());
                 }
                 catch
                 {
-                    emp.baseRetRep = false;
+                    tributacao.baseRetRep = false;
                 }
                         
                         try
                 {
-                    emp.codFilial = Convert.ToInt32(sqlite_datareader["codFilial"].ToString());
+                    tributacao.codFilial = Convert.ToInt32(sqlite_datareader["codFilial"].ToString());
                 }
                 catch
                 {
-                    emp.codFilial = 0;
+                    tributacao.codFilial = 0;
                 }
                         
                         try
                 {
-                    emp.idNfCliente = Convert.ToInt32(sqlite_datareader["idNfCliente"].ToString());
+                    tributacao.idNfCliente = Convert.ToInt32(sqlite_datareader["idNfCliente"].ToString());
                 }
                 catch
                 {
-                    emp.idNfCliente = 0;
+                    tributacao.idNfCliente = 0;
                 }
                         
                         try
                 {
-                    emp.idNfProduto = Convert.ToInt32(sqlite_datareader["idNfProduto"].ToString());
+                    tributacao.idNfProduto = Convert.ToInt32(sqlite_datareader["idNfProduto"].ToString());
                 }
                 catch
                 {
-                    emp.idNfProduto = 0;
+                    tributacao.idNfProduto = 0;
                 }
                         
                         try
                 {
-                    emp.perredBaseIcms = Convert.ToDouble(sqlite_datareader["perredBaseIcms"].ToString());
+                    tributacao.perredBaseIcms = Convert.ToDouble(sqlite_datareader["perredBaseIcms"].ToString());
                 }
                 catch
                 {
-                    emp.perredBaseIcms = 0;
+                    tributacao.perredBaseIcms = 0;
                 }
                         
                         try
                 {
-                    emp.redutorBaseIcmsRet = Convert.ToDouble(sqlite_datareader["redutorBaseIcmsRet"].ToString());
+                    tributacao.redutorBaseIcmsRet = Convert.ToDouble(sqlite_datareader["redutorBaseIcmsRet"].ToString());
                 }
                 catch
                 {
-                    emp.redutorBaseIcmsRet = 0;
+                    tributacao.redutorBaseIcmsRet = 0;
                 }
                         
                         try
                 {
-                    emp.repasseIcms = Convert.ToDouble(sqlite_datareader["repasseIcms"].ToString());
+                    tributacao.repasseIcms = Convert.ToDouble(sqlite_datareader["repasseIcms"].ToString());
                 }
                 catch
                 {
-                    emp.repasseIcms = 0;
+                    tributacao.repasseIcms = 0;
                 }
                         
                         try
                 {
-                    emp.utilizaIpi = Convert.ToBoolean(sqlite_datareader["utilizaIpi"].ToString());
+                    tributacao.utilizaIpi = Convert.ToBoolean(sqlite_datareader["utilizaIpi"].ToString());
                 }
                 catch
                 {
-                    emp.utilizaIpi = false;
+                    tributacao.utilizaIpi = false;
                 }
                         
                         try
                 {
-                    emp.utilizaIpiIcms = Convert.ToBoolean(sqlite_datareader["utilizaIpiIcms"].ToString());
+                    tributacao.utilizaIpiIcms = Convert.ToBoolean(sqlite_datareader["utilizaIpiIcms"].ToString());
                 }
                 catch
                 {
-                    emp.utilizaIpiIcms = false;
+                    tributacao.utilizaIpiIcms = false;
                 }
                         
                         try
                 {
-                    emp.utilizaIpiIcmsRetido = Convert.ToBoolean(sqlite_datareader["utilizaIpiIcmsRetido"].ToString());
+                    tributacao.utilizaIpiIcmsRetido = Convert.ToBoolean(sqlite_datareader["utilizaIpiIcmsRetido"].ToString());
                 }
                 catch
                 {
-                    emp.utilizaIpiIcmsRetido = false;
+                    tributacao.utilizaIpiIcmsRetido = false;
                 }
                         
                         try
                 {
-                    emp.utilizaServicoIcmsRetido = Convert.ToBoolean(sqlite_datareader["utilizaServicoIcmsRetido"].ToString());
+                    tributacao.utilizaServicoIcmsRetido = Convert.ToBoolean(sqlite_datareader["utilizaServicoIcmsRetido"].ToString());
                 }
                 catch
                 {
-                    emp.utilizaServicoIcmsRetido = false;
+                    tributacao.utilizaServicoIcmsRetido = false;
                 }
                         
                 }
@@ -355,7 +355,7 @@ namespace ZenriVia.ST.Galrizo
                 // the finalizer.
                 sqlite_datareader.Close();
                 command.Dispose();
-                return emp;
+                return tributacao;
             }
             catch (Exception ex)
             {

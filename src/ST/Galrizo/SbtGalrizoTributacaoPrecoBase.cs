@@ -130,7 +130,7 @@ namespace ZenriVia.ST.Galrizo
         /// Replaces the whole price table with the list in one transaction, the same rules as the
         /// rule table: empty list empties it, null rolls back, duplicates are kept.
         /// </summary>
-        public static void processaListaSbtGalrizoTributacaoPrecoBase(List<SbtGalrizoTributacaoPrecoBase> emps)
+        public static void processaListaSbtGalrizoTributacaoPrecoBase(List<SbtGalrizoTributacaoPrecoBase> precosBase)
         {
             SQLiteTransaction transaction = null;
             try
@@ -148,7 +148,7 @@ namespace ZenriVia.ST.Galrizo
             " values " +
             " (?, ?, ?, ?, ?, ?, ?) ";                command.CommandText = sql;
 
-                foreach (SbtGalrizoTributacaoPrecoBase emp in emps)
+                foreach (SbtGalrizoTributacaoPrecoBase precoBase in precosBase)
                 {
                     // Clear is required because AddWithValue appends; parameters bind by position,
                     // so the add order must match the INSERT column order.
@@ -156,13 +156,13 @@ namespace ZenriVia.ST.Galrizo
                     // Values are bound as strings; the integer and numeric column affinities
                     // convert numeric-looking text when stored, while text that is not a number
                     // stays text.
-                    command.Parameters.AddWithValue("codFilial", emp.codFilial);
-                    command.Parameters.AddWithValue("codigoProduto", emp.codigoProduto);
-                    command.Parameters.AddWithValue("empresaId", emp.empresaId);
-                    command.Parameters.AddWithValue("idNfCliente", emp.idNfCliente);
-                    command.Parameters.AddWithValue("idNfProduto", emp.idNfProduto);
-                    command.Parameters.AddWithValue("precoBaseIcms", emp.precoBaseIcms);
-                    command.Parameters.AddWithValue("precoBaseIcmsRetido", emp.precoBaseIcmsRetido);
+                    command.Parameters.AddWithValue("codFilial", precoBase.codFilial);
+                    command.Parameters.AddWithValue("codigoProduto", precoBase.codigoProduto);
+                    command.Parameters.AddWithValue("empresaId", precoBase.empresaId);
+                    command.Parameters.AddWithValue("idNfCliente", precoBase.idNfCliente);
+                    command.Parameters.AddWithValue("idNfProduto", precoBase.idNfProduto);
+                    command.Parameters.AddWithValue("precoBaseIcms", precoBase.precoBaseIcms);
+                    command.Parameters.AddWithValue("precoBaseIcmsRetido", precoBase.precoBaseIcmsRetido);
                     command.ExecuteNonQuery();
                 }
 
@@ -186,7 +186,7 @@ namespace ZenriVia.ST.Galrizo
         /// </summary>
         public static SbtGalrizoTributacaoPrecoBase obterSbtGalrizoTributacaoPrecoBase(string empresaId, string idNfCliente, string idNfProduto, string codigoProduto)
         {
-            SbtGalrizoTributacaoPrecoBase emp = null;
+            SbtGalrizoTributacaoPrecoBase precoBase = null;
             try
             {
                 SQLiteConnection conn = MySqLite.getConn();
@@ -202,77 +202,77 @@ namespace ZenriVia.ST.Galrizo
 
                 if (sqlite_datareader.Read())
                 {
-                    emp = new SbtGalrizoTributacaoPrecoBase();
+                    precoBase = new SbtGalrizoTributacaoPrecoBase();
 
                         // ToString on a NULL column yields an empty string, so callers see "" both
                         // for NULL and for a failed read.
                         try
                 {
-                    emp.codFilial = sqlite_datareader["codFilial"].ToString();
+                    precoBase.codFilial = sqlite_datareader["codFilial"].ToString();
                 }
                 catch
                 {
-                    emp.codFilial = "";
+                    precoBase.codFilial = "";
                 }
                         
                         try
                 {
-                    emp.codigoProduto = sqlite_datareader["codigoProduto"].ToString();
+                    precoBase.codigoProduto = sqlite_datareader["codigoProduto"].ToString();
                 }
                 catch
                 {
-                    emp.codigoProduto = "";
+                    precoBase.codigoProduto = "";
                 }
                         
                         try
                 {
-                    emp.empresaId = sqlite_datareader["empresaId"].ToString();
+                    precoBase.empresaId = sqlite_datareader["empresaId"].ToString();
                 }
                 catch
                 {
-                    emp.empresaId = "";
+                    precoBase.empresaId = "";
                 }
                         
                         try
                 {
-                    emp.idNfCliente = sqlite_datareader["idNfCliente"].ToString();
+                    precoBase.idNfCliente = sqlite_datareader["idNfCliente"].ToString();
                 }
                 catch
                 {
-                    emp.idNfCliente = "";
+                    precoBase.idNfCliente = "";
                 }
                         
                         try
                 {
-                    emp.idNfProduto = sqlite_datareader["idNfProduto"].ToString();
+                    precoBase.idNfProduto = sqlite_datareader["idNfProduto"].ToString();
                 }
                 catch
                 {
-                    emp.idNfProduto = "";
+                    precoBase.idNfProduto = "";
                 }
                         
                         try
                 {
-                    emp.precoBaseIcms = sqlite_datareader["precoBaseIcms"].ToString();
+                    precoBase.precoBaseIcms = sqlite_datareader["precoBaseIcms"].ToString();
                 }
                 catch
                 {
-                    emp.precoBaseIcms = "";
+                    precoBase.precoBaseIcms = "";
                 }
                         
                         try
                 {
-                    emp.precoBaseIcmsRetido = sqlite_datareader["precoBaseIcmsRetido"].ToString();
+                    precoBase.precoBaseIcmsRetido = sqlite_datareader["precoBaseIcmsRetido"].ToString();
                 }
                 catch
                 {
-                    emp.precoBaseIcmsRetido = "";
+                    precoBase.precoBaseIcmsRetido = "";
                 }
                         
                 }
                 sqlite_datareader.Close();
                 command.Dispose();
-                return emp;
+                return precoBase;
             }
             catch (Exception ex)
             {

@@ -82,7 +82,7 @@ namespace ZenriVia.ST.Jalderel
         /// Replaces the whole table with the given list inside a single transaction. On any failure
         /// it rolls back, so the previous rows survive. An empty list leaves the table empty.
         /// </summary>
-        public static void processaListaSbtJalderel(List<SbtJalderel> emps)
+        public static void processaListaSbtJalderel(List<SbtJalderel> sbtJalderels)
         {
             SQLiteTransaction trans = null;
             try
@@ -108,7 +108,7 @@ namespace ZenriVia.ST.Jalderel
 
 
 
-                foreach (SbtJalderel item in emps)
+                foreach (SbtJalderel item in sbtJalderels)
                 {
                     // The command is reused for every row, so the parameters must be cleared each
                     // time. The positional ? markers bind in the order the parameters are added.
