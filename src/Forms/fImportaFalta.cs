@@ -165,10 +165,10 @@ namespace ZenriVia.Forms {
                     //Se for Softpharma, usa idProduto sempre, criado para corrigir pedidos com prod cadastrados em branco
                     switch(cmbTipoLayout.SelectedIndex) { 
                     case 3:
-                        dtProduto = Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_, p.idProduto, false, 0);
+                        dtProduto = Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_, p.idProduto, false, ProdutoDisplay.PSQ_CODIGO);
                         break;
                     default:
-                        dtProduto = Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_, p.codBarra, false, 4);
+                        dtProduto = Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_, p.codBarra, false, ProdutoDisplay.PSQ_CODBARRA);
                         break;
                     }
                     

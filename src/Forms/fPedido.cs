@@ -15,7 +15,7 @@ namespace ZenriVia.Forms
 {
     public partial class fPedido : MetroPanelSlide.Panel.pnlSlider
     {
-        int tpPesquisa = 1;
+        int tpPesquisa = ProdutoDisplay.PSQ_NOME;
         public fPedido(Form owner)
             : base(owner)
         {
@@ -101,10 +101,10 @@ namespace ZenriVia.Forms
                     }
                 }
 
-                gridProdutos.DataSource = Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_,"",true,1);
+                gridProdutos.DataSource = Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_,"",true,ProdutoDisplay.PSQ_NOME);
                 if (gridProdutos.Rows.Count == 0)
                 {
-                    gridProdutos.DataSource =Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_, "", false, 1);
+                    gridProdutos.DataSource =Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_, "", false, ProdutoDisplay.PSQ_NOME);
                 }
                 
                 listTotalPedidoTemp();
@@ -338,7 +338,7 @@ namespace ZenriVia.Forms
 
                 if (Produto.somenteItensDoPedido)
                 {
-                    gridProdutos.DataSource = Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_, "", true, 1);
+                    gridProdutos.DataSource = Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_, "", true, ProdutoDisplay.PSQ_NOME);
                 }
                 else
                 {
@@ -783,7 +783,7 @@ namespace ZenriVia.Forms
 
         private void btnVerCarrinho_Click(object sender, EventArgs e)
         {
-            gridProdutos.DataSource = Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_, "", true, 1);
+            gridProdutos.DataSource = Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_, "", true, ProdutoDisplay.PSQ_NOME);
         }
 
         private void gridProdutos_CellClick(object sender, DataGridViewCellEventArgs e)
@@ -810,22 +810,22 @@ namespace ZenriVia.Forms
             switch (tbPesquisa.SelectedIndex)
             {
                 case 0:
-                    tpPesquisa = 1;
+                    tpPesquisa = ProdutoDisplay.PSQ_NOME;
                     break;
                 case 1:
-                    tpPesquisa = 0;
+                    tpPesquisa = ProdutoDisplay.PSQ_CODIGO;
                     break;
                 case 2:
-                    tpPesquisa = 2;
+                    tpPesquisa = ProdutoDisplay.PSQ_PRINCIPIOATIVO;
                     break;
                 case 3:
-                    tpPesquisa = 3;
+                    tpPesquisa = ProdutoDisplay.PSQ_LABORATORIO;
                     break;
                 case 4:
-                    tpPesquisa = 4;
+                    tpPesquisa = ProdutoDisplay.PSQ_CODBARRA;
                     break;
                 default:
-                    tpPesquisa = 1;
+                    tpPesquisa = ProdutoDisplay.PSQ_NOME;
                     break;
             }
         }
@@ -855,7 +855,7 @@ namespace ZenriVia.Forms
                 {
                     TabelaPreco tp = TabelaPreco.getTabelaPreco(Pedido.cabecalhoPedido_.empresa_id, tpCondId);
                     // The items are listed under the condition that priced them, before it changes.
-                    DataTable dt = Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_, "", true, 1);
+                    DataTable dt = Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_, "", true, ProdutoDisplay.PSQ_NOME);
 
                     Pedido.cabecalhoPedido_.gravaCondicaoTemp(tp);
                     recalculaPedido(dt);
@@ -878,7 +878,7 @@ namespace ZenriVia.Forms
                     int qnt = Convert.ToInt32(dt.Rows[r]["quantidadeComprada"].ToString());
                         Pedido.cabecalhoPedido_.delItemTemp(codProduto);
                      
-                        gridProdutos.DataSource = Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_, codProduto, false,0);
+                        gridProdutos.DataSource = Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_, codProduto, false,ProdutoDisplay.PSQ_CODIGO);
                         // An item the new condition does not price is not listed: it leaves the order.
                         if (gridProdutos.Rows.Count == 0)
                             continue;
@@ -893,7 +893,7 @@ namespace ZenriVia.Forms
                         setGridVal(0, "colQuantidade", qnt);
                         insereItem(qnt, 0);
                 }
-                gridProdutos.DataSource = Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_, "", true, 1);
+                gridProdutos.DataSource = Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_, "", true, ProdutoDisplay.PSQ_NOME);
             }
             catch (Exception ex)
             {
@@ -916,7 +916,7 @@ namespace ZenriVia.Forms
             Hashtable hash = new Hashtable();
             TotalPedidoPorCondicao tp = new TotalPedidoPorCondicao(tabelaAtual,cmbCondicao.Text,Pedido.cabecalhoPedido_.valorFinal);
             hash.Add(tabelaAtual, tp);
-            DataTable dt = Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_, "", true, -1);
+            DataTable dt = Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_, "", true, ProdutoDisplay.PSQ_NULL);
 
             try
             {
@@ -933,7 +933,7 @@ namespace ZenriVia.Forms
 
                             int qnt = Convert.ToInt32(dt.Rows[r]["quantidadeComprada"].ToString());
 
-                            DataTable dtProduto = Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_, codProduto, false, 0);
+                            DataTable dtProduto = Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_, codProduto, false, ProdutoDisplay.PSQ_CODIGO);
 
                             int estoque;
                             estoque = Estoque.getEstoque(Pedido.cabecalhoPedido_.empresa_id.ToString(), codProduto);

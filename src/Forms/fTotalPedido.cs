@@ -89,7 +89,7 @@ namespace ZenriVia.Forms
                                                        Pedido.cabecalhoPedido_.observacaoPedido, Pedido.cabecalhoPedido_.id, null,
                                                        Pedido.cabecalhoPedido_.tabelaPreco_id, Pedido.cabecalhoPedido_.valorSubstituicao.ToString().Replace(",", "."),
                                                        Pedido.cabecalhoPedido_.valor.ToString().Replace(",", "."));
-                var produtosDoPedido = Produto.obterListagemProdutosParEnvioPedido(Pedido.cabecalhoPedido_, "", true, 0);
+                var produtosDoPedido = Produto.obterListagemProdutosParEnvioPedido(Pedido.cabecalhoPedido_, "", true, ProdutoDisplay.PSQ_CODIGO);
 
                 foreach (ProdutoDisplay p in produtosDoPedido)
                 {
