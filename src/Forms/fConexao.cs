@@ -224,7 +224,7 @@ namespace ZenriVia.Forms
                     ImportacaoFaltas impFaltas = ImportacaoFaltas.getParametrosImportacaoFaltas();
                     // The dictionary file is written only when the layout matches exactly after
                     // trimming and the directory already exists.
-                    if (impFaltas.layoutImportacao.Trim().Equals("Layout Softpharma") && Directory.Exists(impFaltas.diretorioDeDicionario))
+                    if (impFaltas.layoutImportacao.Trim().Equals(ImportacaoFaltas.LAYOUT_SOFTPHARMA) && Directory.Exists(impFaltas.diretorioDeDicionario))
                     {
                         SoftPharma.criaArquivoDicionarioProdutos();
                     }

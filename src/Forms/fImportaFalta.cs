@@ -68,9 +68,9 @@ namespace ZenriVia.Forms {
                 cmbTipoLayoutConf.SelectedIndex = cmbTipoLayoutConf.Items.IndexOf(params_.layoutImportacao);
 
 
-                if (Directory.Exists(params_.diretorioDePedidos) && params_.layoutImportacao.Trim().Equals("Layout Softpharma")) {
+                if (Directory.Exists(params_.diretorioDePedidos) && params_.layoutImportacao.Trim().Equals(ImportacaoFaltas.LAYOUT_SOFTPHARMA)) {
 
-                    string mask = ImportacaoFaltas.getMaskArquivo("Layout Softpharma");
+                    string mask = ImportacaoFaltas.getMaskArquivo(ImportacaoFaltas.LAYOUT_SOFTPHARMA);
                     string[] files = Directory.GetFiles(params_.diretorioDePedidos,mask);
                     if(files.Length > 0) {
                         this.editFileName.Text = files[0];
