@@ -11,7 +11,7 @@ namespace ZenriVia.Forms
 {
   public class fCadastroNovoCliente : MetroPanelSlide.Panel.pnlSlider
   {
-    private IContainer components = (IContainer) null;
+    private IContainer components = null;
     private MetroLabel metroLabel1;
     private MetroTextBox eEmail;
     private MetroLabel metroLabel2;
@@ -168,27 +168,27 @@ namespace ZenriVia.Forms
       }
       if (flag)
       {
-        int num = (int) MetroFramework.MetroMessageBox.Show((IWin32Window) fPrincipal.fprincipal, "Existem campos inválidos no cadastro. Corrija e tente novamente.", "Erro", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        MetroFramework.MetroMessageBox.Show(fPrincipal.fprincipal, "Existem campos inválidos no cadastro. Corrija e tente novamente.", "Erro", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
       }
       else if (this.calculaTotalArquivos() > 20971520L)
       {
-        int num = (int) MetroFramework.MetroMessageBox.Show((IWin32Window) fPrincipal.fprincipal, "O tamanho dos documentos anexados excede 20 Mb", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        MetroFramework.MetroMessageBox.Show(fPrincipal.fprincipal, "O tamanho dos documentos anexados excede 20 Mb", "Atenção", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
       }
       else
       {
         // The attachment fields are passed as paths, separately from the Cadastro. Paths that do
         // not exist were not counted in the size check above, but they are still sent as typed.
-        RespostaWeb respostaWeb = Web.saveCadastro(new Cadastro(this.eID.Text, (object) null, "", (object) "", this.eRazaoSocial.Text, this.eFantasia.Text, this.eCnpj.Text, this.eInscricaoEstadual.Text, this.eTelefone.Text, this.eEmail.Text, "", (string) null, this.eCelular.Text, (object) null, (object) null, this.eEndereco.Text, this.eBairro.Text, this.eCidade.Text, this.eUf.Text, this.eCep.Text, this.eComentarios.Text), this.eAnvisa.Text, this.eCrf.Text, this.eAlvara.Text, this.eAFE.Text, this.eSIVISA.Text);
+        RespostaWeb respostaWeb = Web.saveCadastro(new Cadastro(this.eID.Text, null, "", "", this.eRazaoSocial.Text, this.eFantasia.Text, this.eCnpj.Text, this.eInscricaoEstadual.Text, this.eTelefone.Text, this.eEmail.Text, "", null, this.eCelular.Text, null, null, this.eEndereco.Text, this.eBairro.Text, this.eCidade.Text, this.eUf.Text, this.eCep.Text, this.eComentarios.Text), this.eAnvisa.Text, this.eCrf.Text, this.eAlvara.Text, this.eAFE.Text, this.eSIVISA.Text);
         // A null response is treated as success. Any non-null response is shown as a failure, with
         // its error text appended to the message.
         if (respostaWeb == null)
         {
-          int num = (int) MetroFramework.MetroMessageBox.Show((IWin32Window) fPrincipal.fprincipal, "Requisição Efetuada com sucesso!\nObrigado, em breve entraremos em contato.", "Sucesso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+          MetroFramework.MetroMessageBox.Show(fPrincipal.fprincipal, "Requisição Efetuada com sucesso!\nObrigado, em breve entraremos em contato.", "Sucesso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
           this.swipe(false);
         }
         else
         {
-          int num = (int) MetroFramework.MetroMessageBox.Show((IWin32Window) fPrincipal.fprincipal, "Impossível realizar cadastro.\n" + respostaWeb.error, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+          MetroFramework.MetroMessageBox.Show(fPrincipal.fprincipal, "Impossível realizar cadastro.\n" + respostaWeb.error, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
       }
     }
@@ -519,7 +519,7 @@ namespace ZenriVia.Forms
       this.metroLabel12.TabIndex = 22;
       this.metroLabel12.Text = "Bairro";
       this.eComentarios.CharacterCasing = CharacterCasing.Upper;
-      this.eComentarios.CustomButton.Image = (Image) null;
+      this.eComentarios.CustomButton.Image = null;
       this.eComentarios.CustomButton.Location = new System.Drawing.Point(867, 1);
       this.eComentarios.CustomButton.Margin = new Padding(3, 2, 3, 2);
       this.eComentarios.CustomButton.Name = "";
@@ -556,7 +556,7 @@ namespace ZenriVia.Forms
       this.metroLabel13.TabIndex = 26;
       this.metroLabel13.Text = "Comentários";
       this.eTelefone.CharacterCasing = CharacterCasing.Upper;
-      this.eTelefone.CustomButton.Image = (Image) null;
+      this.eTelefone.CustomButton.Image = null;
       this.eTelefone.CustomButton.Location = new System.Drawing.Point(131, 1);
       this.eTelefone.CustomButton.Margin = new Padding(3, 2, 3, 2);
       this.eTelefone.CustomButton.Name = "";
@@ -586,7 +586,7 @@ namespace ZenriVia.Forms
       this.eTelefone.WaterMarkFont = new System.Drawing.Font("Segoe UI", 12f, FontStyle.Italic, GraphicsUnit.Pixel);
       this.eTelefone.Leave += new EventHandler(this.eTelefone_Leave);
       this.eCelular.CharacterCasing = CharacterCasing.Upper;
-      this.eCelular.CustomButton.Image = (Image) null;
+      this.eCelular.CustomButton.Image = null;
       this.eCelular.CustomButton.Location = new System.Drawing.Point(131, 1);
       this.eCelular.CustomButton.Margin = new Padding(3, 2, 3, 2);
       this.eCelular.CustomButton.Name = "";
@@ -706,7 +706,7 @@ namespace ZenriVia.Forms
       this.metroLabel20.TabIndex = 48;
       this.metroLabel20.Text = "SIVISA";
       this.eID.CharacterCasing = CharacterCasing.Upper;
-      this.eID.CustomButton.Image = (Image) null;
+      this.eID.CustomButton.Image = null;
       this.eID.CustomButton.Location = new System.Drawing.Point(201, 1);
       this.eID.CustomButton.Margin = new Padding(3, 2, 3, 2);
       this.eID.CustomButton.Name = "";
@@ -819,7 +819,7 @@ namespace ZenriVia.Forms
       this.eAFE.WaterMarkFont = new System.Drawing.Font("Segoe UI", 12f, FontStyle.Italic, GraphicsUnit.Pixel);
       this.eAFE.Click += new EventHandler(this.eAFE_Click);
       this.eInscricaoEstadual.CharacterCasing = CharacterCasing.Upper;
-      this.eInscricaoEstadual.CustomButton.Image = (Image) null;
+      this.eInscricaoEstadual.CustomButton.Image = null;
       this.eInscricaoEstadual.CustomButton.Location = new System.Drawing.Point(143, 1);
       this.eInscricaoEstadual.CustomButton.Margin = new Padding(3, 2, 3, 2);
       this.eInscricaoEstadual.CustomButton.Name = "";
@@ -966,7 +966,7 @@ namespace ZenriVia.Forms
       this.eAnvisa.WaterMarkFont = new System.Drawing.Font("Segoe UI", 12f, FontStyle.Italic, GraphicsUnit.Pixel);
       this.eAnvisa.Click += new EventHandler(this.eAnvisa_Click);
       this.eUf.CharacterCasing = CharacterCasing.Upper;
-      this.eUf.CustomButton.Image = (Image) null;
+      this.eUf.CustomButton.Image = null;
       this.eUf.CustomButton.Location = new System.Drawing.Point(80, 1);
       this.eUf.CustomButton.Margin = new Padding(3, 2, 3, 2);
       this.eUf.CustomButton.Name = "";
@@ -997,7 +997,7 @@ namespace ZenriVia.Forms
       this.eUf.WaterMarkFont = new System.Drawing.Font("Segoe UI", 12f, FontStyle.Italic, GraphicsUnit.Pixel);
       this.eUf.Leave += new EventHandler(this.eUf_Leave);
       this.eCep.CharacterCasing = CharacterCasing.Upper;
-      this.eCep.CustomButton.Image = (Image) null;
+      this.eCep.CustomButton.Image = null;
       this.eCep.CustomButton.Location = new System.Drawing.Point(96, 1);
       this.eCep.CustomButton.Margin = new Padding(3, 2, 3, 2);
       this.eCep.CustomButton.Name = "";
@@ -1028,7 +1028,7 @@ namespace ZenriVia.Forms
       this.eCep.WaterMarkFont = new System.Drawing.Font("Segoe UI", 12f, FontStyle.Italic, GraphicsUnit.Pixel);
       this.eCep.Leave += new EventHandler(this.eCep_Leave);
       this.eCnpj.CharacterCasing = CharacterCasing.Upper;
-      this.eCnpj.CustomButton.Image = (Image) null;
+      this.eCnpj.CustomButton.Image = null;
       this.eCnpj.CustomButton.Location = new System.Drawing.Point(105, 1);
       this.eCnpj.CustomButton.Margin = new Padding(3, 2, 3, 2);
       this.eCnpj.CustomButton.Name = "";
@@ -1059,7 +1059,7 @@ namespace ZenriVia.Forms
       this.eCnpj.WaterMarkColor = System.Drawing.Color.FromArgb(109, 109, 109);
       this.eCnpj.WaterMarkFont = new System.Drawing.Font("Segoe UI", 12f, FontStyle.Italic, GraphicsUnit.Pixel);
       this.eBairro.CharacterCasing = CharacterCasing.Upper;
-      this.eBairro.CustomButton.Image = (Image) null;
+      this.eBairro.CustomButton.Image = null;
       this.eBairro.CustomButton.Location = new System.Drawing.Point(294, 1);
       this.eBairro.CustomButton.Margin = new Padding(3, 2, 3, 2);
       this.eBairro.CustomButton.Name = "";
@@ -1090,7 +1090,7 @@ namespace ZenriVia.Forms
       this.eBairro.WaterMarkFont = new System.Drawing.Font("Segoe UI", 12f, FontStyle.Italic, GraphicsUnit.Pixel);
       this.eBairro.Leave += new EventHandler(this.eBairro_Leave);
       this.eEndereco.CharacterCasing = CharacterCasing.Upper;
-      this.eEndereco.CustomButton.Image = (Image) null;
+      this.eEndereco.CustomButton.Image = null;
       this.eEndereco.CustomButton.Location = new System.Drawing.Point(577, 1);
       this.eEndereco.CustomButton.Margin = new Padding(3, 2, 3, 2);
       this.eEndereco.CustomButton.Name = "";
@@ -1121,7 +1121,7 @@ namespace ZenriVia.Forms
       this.eEndereco.WaterMarkFont = new System.Drawing.Font("Segoe UI", 12f, FontStyle.Italic, GraphicsUnit.Pixel);
       this.eEndereco.Leave += new EventHandler(this.eEndereco_Leave);
       this.eCidade.CharacterCasing = CharacterCasing.Upper;
-      this.eCidade.CustomButton.Image = (Image) null;
+      this.eCidade.CustomButton.Image = null;
       this.eCidade.CustomButton.Location = new System.Drawing.Point(337, 1);
       this.eCidade.CustomButton.Margin = new Padding(3, 2, 3, 2);
       this.eCidade.CustomButton.Name = "";
@@ -1152,7 +1152,7 @@ namespace ZenriVia.Forms
       this.eCidade.WaterMarkFont = new System.Drawing.Font("Segoe UI", 12f, FontStyle.Italic, GraphicsUnit.Pixel);
       this.eCidade.Leave += new EventHandler(this.eCidade_Leave);
       this.eFantasia.CharacterCasing = CharacterCasing.Upper;
-      this.eFantasia.CustomButton.Image = (Image) null;
+      this.eFantasia.CustomButton.Image = null;
       this.eFantasia.CustomButton.Location = new System.Drawing.Point(434, 1);
       this.eFantasia.CustomButton.Margin = new Padding(3, 2, 3, 2);
       this.eFantasia.CustomButton.Name = "";
@@ -1183,7 +1183,7 @@ namespace ZenriVia.Forms
       this.eFantasia.WaterMarkFont = new System.Drawing.Font("Segoe UI", 12f, FontStyle.Italic, GraphicsUnit.Pixel);
       this.eFantasia.Leave += new EventHandler(this.eFantasia_Leave);
       this.eRazaoSocial.CharacterCasing = CharacterCasing.Upper;
-      this.eRazaoSocial.CustomButton.Image = (Image) null;
+      this.eRazaoSocial.CustomButton.Image = null;
       this.eRazaoSocial.CustomButton.Location = new System.Drawing.Point(437, 1);
       this.eRazaoSocial.CustomButton.Margin = new Padding(3, 2, 3, 2);
       this.eRazaoSocial.CustomButton.Name = "";
@@ -1214,7 +1214,7 @@ namespace ZenriVia.Forms
       this.eRazaoSocial.WaterMarkColor = System.Drawing.Color.FromArgb(109, 109, 109);
       this.eRazaoSocial.WaterMarkFont = new System.Drawing.Font("Segoe UI", 12f, FontStyle.Italic, GraphicsUnit.Pixel);
       this.eRazaoSocial.Leave += new EventHandler(this.eRazaoSocial_Leave);
-      this.eEmail2.CustomButton.Image = (Image) null;
+      this.eEmail2.CustomButton.Image = null;
       this.eEmail2.CustomButton.Location = new System.Drawing.Point(278, 1);
       this.eEmail2.CustomButton.Margin = new Padding(3, 2, 3, 2);
       this.eEmail2.CustomButton.Name = "";
@@ -1244,7 +1244,7 @@ namespace ZenriVia.Forms
       this.eEmail2.WaterMarkColor = System.Drawing.Color.FromArgb(109, 109, 109);
       this.eEmail2.WaterMarkFont = new System.Drawing.Font("Segoe UI", 12f, FontStyle.Italic, GraphicsUnit.Pixel);
       this.eEmail2.Leave += new EventHandler(this.eEmail2_Leave);
-      this.eEmail.CustomButton.Image = (Image) null;
+      this.eEmail.CustomButton.Image = null;
       this.eEmail.CustomButton.Location = new System.Drawing.Point(280, 1);
       this.eEmail.CustomButton.Margin = new Padding(3, 2, 3, 2);
       this.eEmail.CustomButton.Name = "";

@@ -153,7 +153,7 @@ namespace ZenriVia.Forms {
                 List<ProdutoFalta> listProdutosSemCadastro = new List<ProdutoFalta>();
                 List<ProdutoFalta> listProdutosSemEstoque = new List<ProdutoFalta>();
 
-                Pedido.cabecalhoPedido_.criaPedido(cmbCliente.SelectedValue.ToString(), cmbCliente.Text.ToString(), cmbFilial.SelectedValue.ToString(), cmbFilial.Text.ToString(), ProdutoFalta.codPedidoDoCliente, codPedidoDoCliente);
+                Pedido.cabecalhoPedido_.criaPedido(cmbCliente.SelectedValue.ToString(), cmbCliente.Text, cmbFilial.SelectedValue.ToString(), cmbFilial.Text, ProdutoFalta.codPedidoDoCliente, codPedidoDoCliente);
                 if (Parametros.modoEscolheCondicao)
                     Pedido.cabecalhoPedido_.gravaCondicaoTemp(TabelaPreco.obterTabelaPrecoPadrao(cmbFilial.SelectedValue.ToString()));
             

@@ -423,8 +423,8 @@ namespace ZenriVia.Forms
                     case Parametros.tpIntegracao.Galrizo:
                         // variaveis para calcular valor de ST
                         valorST = SubstituicaoTributaria.GalrizoCalcularValorSTProduto(Convert.ToDouble(tpp.precoProduto),
-                            Convert.ToDouble(desconto),
-                           Convert.ToDouble(valorLiquido),
+                            desconto,
+                           valorLiquido,
                             Convert.ToDouble(ipi),
                             Pedido.cabecalhoPedido_.cliClassificaoFiscal,
                             codProduto, Pedido.cabecalhoPedido_.codFilial);
@@ -432,8 +432,8 @@ namespace ZenriVia.Forms
                     case Parametros.tpIntegracao.Jalderel:
                         // variaveis para calcular valor de ST
                         valorST = SubstituicaoTributaria.JalderelCalcularVAlorSTProduto(Convert.ToDouble(tpp.precoProduto),
-                            Convert.ToDouble(desconto),
-                           Convert.ToDouble(valorLiquido),
+                            desconto,
+                           valorLiquido,
                             Convert.ToDouble(tpp.valorMaxConsumidor),
                             Convert.ToDouble(tpp.valorFarmaciaPopular),
                             Convert.ToDouble(tpp.precoProduto),0,
@@ -443,8 +443,8 @@ namespace ZenriVia.Forms
                     case Parametros.tpIntegracao.Belletia:
                         // variaveis para calcular valor de ST
                         valorST = SubstituicaoTributaria.BelletiaCalcularVAlorSTProduto(Convert.ToDouble(tpp.precoProduto),
-                            Convert.ToDouble(desconto),
-                           Convert.ToDouble(valorLiquido),
+                            desconto,
+                           valorLiquido,
                             Convert.ToDouble(tpp.valorMaxConsumidor),
                             Convert.ToDouble(tpp.valorFarmaciaPopular),
                             Convert.ToDouble(tpp.precoProduto),0,
@@ -835,7 +835,7 @@ namespace ZenriVia.Forms
             if (cmbPrazo.SelectedIndex != -1)
             {
 
-                string s = ((ListItem)cmbPrazo.SelectedItem).Value.ToString();
+                string s = ((ListItem)cmbPrazo.SelectedItem).Value;
                 string[] s2 = s.Split('|');
                 if (s2.Length == 2)
                 {
@@ -922,10 +922,10 @@ namespace ZenriVia.Forms
             {
                 foreach (ListItem li in cmbCondicao.Items)
                 {
-                    if (Convert.ToInt32(li.Value.ToString()) != tabelaAtual)
+                    if (Convert.ToInt32(li.Value) != tabelaAtual)
                     {
-                        Pedido.cabecalhoPedido_.tabelaPreco_id = Convert.ToInt32(li.Value.ToString());
-                        Pedido.cabecalhoPedido_.tabPreco = TabelaPreco.getTabelaPreco(Pedido.cabecalhoPedido_.empresa_id, Convert.ToInt32(li.Value.ToString()));
+                        Pedido.cabecalhoPedido_.tabelaPreco_id = Convert.ToInt32(li.Value);
+                        Pedido.cabecalhoPedido_.tabPreco = TabelaPreco.getTabelaPreco(Pedido.cabecalhoPedido_.empresa_id, Convert.ToInt32(li.Value));
                         double total = 0;
                         for (int r = 0; r < dt.Rows.Count; r++)
                         {
@@ -1044,7 +1044,7 @@ namespace ZenriVia.Forms
                                     }
                                 }
 
-                                total += Convert.ToDouble(((valorLiquido + valorST) * qnt));
+                                total += ((valorLiquido + valorST) * qnt);
                             }
                         }
                         tp = new TotalPedidoPorCondicao(Pedido.cabecalhoPedido_.tabelaPreco_id, Pedido.cabecalhoPedido_.tabPreco.nome, total);

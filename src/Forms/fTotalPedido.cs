@@ -43,9 +43,9 @@ namespace ZenriVia.Forms
             this.pnlEnviandoPedido.Visible = true;
 
 
-            ((fPrincipal)(object)_owner).btnInfo.Enabled = false;
-            ((fPrincipal)(object)_owner).btnMinimize.Enabled = false;
-            ((fPrincipal)(object)_owner).btnVersao.Enabled = false;
+            ((fPrincipal)_owner).btnInfo.Enabled = false;
+            ((fPrincipal)_owner).btnMinimize.Enabled = false;
+            ((fPrincipal)_owner).btnVersao.Enabled = false;
         }
 
         private void endControls()
@@ -53,9 +53,9 @@ namespace ZenriVia.Forms
             this.btnEnviarPedido.Enabled = true;
             this.pnlEnviandoPedido.Visible = false;
 
-            ((fPrincipal)(object)_owner).btnInfo.Enabled = true;
-            ((fPrincipal)(object)_owner).btnMinimize.Enabled = true;
-            ((fPrincipal)(object)_owner).btnVersao.Enabled = true;
+            ((fPrincipal)_owner).btnInfo.Enabled = true;
+            ((fPrincipal)_owner).btnMinimize.Enabled = true;
+            ((fPrincipal)_owner).btnVersao.Enabled = true;
         }
 
         private void showMsg(string message, string title, MessageBoxButtons buttons, MessageBoxIcon icon, bool unSwipe)
@@ -180,7 +180,7 @@ namespace ZenriVia.Forms
             {
                 // Only a value that splits into exactly two parts is saved; anything else is
                 // ignored. Convert.ToInt32 throws if either part is not an integer.
-                string[] valuesItemCmb = ((ListItem)this.cmbPrazo.SelectedItem).Value.ToString().Split('|');
+                string[] valuesItemCmb = ((ListItem)this.cmbPrazo.SelectedItem).Value.Split('|');
 
                 if (valuesItemCmb.Length == 2)
                 {
@@ -208,7 +208,7 @@ namespace ZenriVia.Forms
             // selection even if SelectedIndexChanged did not fire for it.
             if (this.cmbPrazo.SelectedIndex != -1)
             {
-                string[] valuesItemCmb = ((ListItem)this.cmbPrazo.SelectedItem).Value.ToString().Split('|');
+                string[] valuesItemCmb = ((ListItem)this.cmbPrazo.SelectedItem).Value.Split('|');
 
                 if (valuesItemCmb.Length == 2)
                 {
