@@ -48,7 +48,6 @@ namespace ZenriVia.Forms
                 // During binding SelectedValue may not yet be the id, so the lookup is skipped.
                 if (!inload)
                 {
-                    var x = ((System.Data.DataTable)cmbCliente.DataSource).Rows[cmbCliente.SelectedIndex]["id"].ToString();
                     Documentos d = Documentos.obterDocumentos(cmbCliente.SelectedValue.ToString());
                     if (d != null)
                     {
@@ -80,7 +79,6 @@ namespace ZenriVia.Forms
                 return;
             }
             swipe(false);
-            var x = ((System.Data.DataTable)cmbCliente.DataSource).Rows[cmbCliente.SelectedIndex]["id"].ToString();
             var c = Cliente.obterCliente(cmbCliente.SelectedValue.ToString());
             fDocumentosAtualizar fd = new fDocumentosAtualizar(ZenriVia.Forms.fPrincipal.fprincipal)
             {

@@ -225,8 +225,7 @@ namespace ZenriVia.Forms {
         }
 
         private void btnInformacoes_Click(object sender, EventArgs e) {
-            int SelectedIndex = cmbTipoLayout.SelectedIndex;
-            if(SelectedIndex == 0) {
+            if(cmbTipoLayout.SelectedIndex == 0) {
                 fInfoLayoutExelA fInfo = new fInfoLayoutExelA(ZenriVia.Forms.fPrincipal.fprincipal);
                 fInfo.metroStyleManager.Style = this.metroStyleManager.Style;
                 fInfo.Style = this.metroStyleManager.Style;

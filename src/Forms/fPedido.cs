@@ -585,9 +585,7 @@ namespace ZenriVia.Forms
                     string strEstoque = estoque.ToString();
                     setGridVal(e.RowIndex, "colEstoque", strEstoque);
 
-                    int therEstoque;
-                    int.TryParse(strEstoque, out therEstoque);
-                    if (therEstoque > 0)
+                    if (estoque > 0)
                     {
                         setGridVal(e.RowIndex, "colEstoqueIcon", Properties.Resources.cart_grenn_16);
                     }
@@ -884,7 +882,6 @@ namespace ZenriVia.Forms
                             continue;
                         int estoque;
                             estoque=Estoque.getEstoque(Pedido.cabecalhoPedido_.empresa_id.ToString(),codProduto);
-                            int.TryParse(estoque.ToString(), out estoque);
                       
                         qnt = qnt > estoque ? estoque : qnt;
                         // An item with no stock left leaves the order too.
@@ -937,7 +934,6 @@ namespace ZenriVia.Forms
 
                             int estoque;
                             estoque = Estoque.getEstoque(Pedido.cabecalhoPedido_.empresa_id.ToString(), codProduto);
-                            int.TryParse(estoque.ToString(), out estoque);
 
                             qnt = qnt > estoque ? estoque : qnt;
 
