@@ -18,7 +18,7 @@ namespace ZenriVia.Forms
         private MetroFramework.Controls.MetroLink btnVoltar;
         private DataGridViewTextBoxColumn colCodigo;
         private DataGridViewTextBoxColumn colNome;
-        private DataGridViewTextBoxColumn colTotalItem;
+        private DataGridViewTextBoxColumn colQuantidade;
         private DataGridViewTextBoxColumn idProduto;
 
         public fResultadoImportacaoArquivoProdutosSemEstoque(Form owner)
@@ -76,7 +76,7 @@ namespace ZenriVia.Forms
             this.btnVoltar = new MetroFramework.Controls.MetroLink();
             this.colCodigo = new DataGridViewTextBoxColumn();
             this.colNome = new DataGridViewTextBoxColumn();
-            this.colTotalItem = new DataGridViewTextBoxColumn();
+            this.colQuantidade = new DataGridViewTextBoxColumn();
             this.idProduto = new DataGridViewTextBoxColumn();
             ((System.ComponentModel.ISupportInitialize)(this.metroStyleManager)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridProdutos)).BeginInit();
@@ -108,7 +108,7 @@ namespace ZenriVia.Forms
             this.gridProdutos.Columns.AddRange(new DataGridViewColumn[] {
             this.colCodigo,
             this.colNome,
-            this.colTotalItem,
+            this.colQuantidade,
             this.idProduto});
             dataGridViewCellStyle3.Alignment = DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle3.BackColor = System.Drawing.Color.FromArgb(255, 255, 255);
@@ -171,12 +171,12 @@ namespace ZenriVia.Forms
             this.colNome.Name = "colNome";
             this.colNome.ReadOnly = true;
             // 
-            // colTotalItem
+            // colQuantidade
             // 
-            this.colTotalItem.DataPropertyName = "qnt";
-            this.colTotalItem.HeaderText = "Quantidade";
-            this.colTotalItem.Name = "colTotalItem";
-            this.colTotalItem.ReadOnly = true;
+            this.colQuantidade.DataPropertyName = "qnt";
+            this.colQuantidade.HeaderText = "Quantidade";
+            this.colQuantidade.Name = "colQuantidade";
+            this.colQuantidade.ReadOnly = true;
             // 
             // idProduto
             // 
