@@ -68,9 +68,9 @@ namespace ZenriVia.Forms {
                 cmbTipoLayoutConf.SelectedIndex = cmbTipoLayoutConf.Items.IndexOf(params_.layoutImportacao);
 
 
-                if (Directory.Exists(params_.diretorioDePedidos) && params_.layoutImportacao.Trim().Equals("Layout Softpharma")) {
+                if (Directory.Exists(params_.diretorioDePedidos) && params_.layoutImportacao.Trim().Equals(ImportacaoFaltas.LAYOUT_SOFTPHARMA)) {
 
-                    string mask = ImportacaoFaltas.getMaskArquivo("Layout Softpharma");
+                    string mask = ImportacaoFaltas.getMaskArquivo(ImportacaoFaltas.LAYOUT_SOFTPHARMA);
                     string[] files = Directory.GetFiles(params_.diretorioDePedidos,mask);
                     if(files.Length > 0) {
                         this.editFileName.Text = files[0];
@@ -153,7 +153,7 @@ namespace ZenriVia.Forms {
                 List<ProdutoFalta> listProdutosSemCadastro = new List<ProdutoFalta>();
                 List<ProdutoFalta> listProdutosSemEstoque = new List<ProdutoFalta>();
 
-                Pedido.cabecalhoPedido_.criaPedido(cmbCliente.SelectedValue.ToString(), cmbCliente.Text.ToString(), cmbFilial.SelectedValue.ToString(), cmbFilial.Text.ToString(), ProdutoFalta.codPedidoDoCliente, codPedidoDoCliente);
+                Pedido.cabecalhoPedido_.criaPedido(cmbCliente.SelectedValue.ToString(), cmbCliente.Text, cmbFilial.SelectedValue.ToString(), cmbFilial.Text, ProdutoFalta.codPedidoDoCliente, codPedidoDoCliente);
                 if (Parametros.modoEscolheCondicao)
                     Pedido.cabecalhoPedido_.gravaCondicaoTemp(TabelaPreco.obterTabelaPrecoPadrao(cmbFilial.SelectedValue.ToString()));
             
@@ -165,10 +165,10 @@ namespace ZenriVia.Forms {
                     //Se for Softpharma, usa idProduto sempre, criado para corrigir pedidos com prod cadastrados em branco
                     switch(cmbTipoLayout.SelectedIndex) { 
                     case 3:
-                        dtProduto = Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_, p.idProduto, false, 0);
+                        dtProduto = Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_, p.idProduto, false, ProdutoDisplay.PSQ_CODIGO);
                         break;
                     default:
-                        dtProduto = Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_, p.codBarra, false, 4);
+                        dtProduto = Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_, p.codBarra, false, ProdutoDisplay.PSQ_CODBARRA);
                         break;
                     }
                     
@@ -225,8 +225,7 @@ namespace ZenriVia.Forms {
         }
 
         private void btnInformacoes_Click(object sender, EventArgs e) {
-            int SelectedIndex = cmbTipoLayout.SelectedIndex;
-            if(SelectedIndex == 0) {
+            if(cmbTipoLayout.SelectedIndex == 0) {
                 fInfoLayoutExelA fInfo = new fInfoLayoutExelA(ZenriVia.Forms.fPrincipal.fprincipal);
                 fInfo.metroStyleManager.Style = this.metroStyleManager.Style;
                 fInfo.Style = this.metroStyleManager.Style;

@@ -15,7 +15,7 @@ namespace ZenriVia.Forms
 {
     public partial class fPedido : MetroPanelSlide.Panel.pnlSlider
     {
-        int tpPesquisa = 1;
+        int tpPesquisa = ProdutoDisplay.PSQ_NOME;
         public fPedido(Form owner)
             : base(owner)
         {
@@ -101,10 +101,10 @@ namespace ZenriVia.Forms
                     }
                 }
 
-                gridProdutos.DataSource = Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_,"",true,1);
+                gridProdutos.DataSource = Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_,"",true,ProdutoDisplay.PSQ_NOME);
                 if (gridProdutos.Rows.Count == 0)
                 {
-                    gridProdutos.DataSource =Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_, "", false, 1);
+                    gridProdutos.DataSource =Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_, "", false, ProdutoDisplay.PSQ_NOME);
                 }
                 
                 listTotalPedidoTemp();
@@ -338,7 +338,7 @@ namespace ZenriVia.Forms
 
                 if (Produto.somenteItensDoPedido)
                 {
-                    gridProdutos.DataSource = Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_, "", true, 1);
+                    gridProdutos.DataSource = Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_, "", true, ProdutoDisplay.PSQ_NOME);
                 }
                 else
                 {
@@ -423,8 +423,8 @@ namespace ZenriVia.Forms
                     case Parametros.tpIntegracao.Galrizo:
                         // variaveis para calcular valor de ST
                         valorST = SubstituicaoTributaria.GalrizoCalcularValorSTProduto(Convert.ToDouble(tpp.precoProduto),
-                            Convert.ToDouble(desconto),
-                           Convert.ToDouble(valorLiquido),
+                            desconto,
+                           valorLiquido,
                             Convert.ToDouble(ipi),
                             Pedido.cabecalhoPedido_.cliClassificaoFiscal,
                             codProduto, Pedido.cabecalhoPedido_.codFilial);
@@ -432,8 +432,8 @@ namespace ZenriVia.Forms
                     case Parametros.tpIntegracao.Jalderel:
                         // variaveis para calcular valor de ST
                         valorST = SubstituicaoTributaria.JalderelCalcularVAlorSTProduto(Convert.ToDouble(tpp.precoProduto),
-                            Convert.ToDouble(desconto),
-                           Convert.ToDouble(valorLiquido),
+                            desconto,
+                           valorLiquido,
                             Convert.ToDouble(tpp.valorMaxConsumidor),
                             Convert.ToDouble(tpp.valorFarmaciaPopular),
                             Convert.ToDouble(tpp.precoProduto),0,
@@ -443,8 +443,8 @@ namespace ZenriVia.Forms
                     case Parametros.tpIntegracao.Belletia:
                         // variaveis para calcular valor de ST
                         valorST = SubstituicaoTributaria.BelletiaCalcularVAlorSTProduto(Convert.ToDouble(tpp.precoProduto),
-                            Convert.ToDouble(desconto),
-                           Convert.ToDouble(valorLiquido),
+                            desconto,
+                           valorLiquido,
                             Convert.ToDouble(tpp.valorMaxConsumidor),
                             Convert.ToDouble(tpp.valorFarmaciaPopular),
                             Convert.ToDouble(tpp.precoProduto),0,
@@ -585,9 +585,7 @@ namespace ZenriVia.Forms
                     string strEstoque = estoque.ToString();
                     setGridVal(e.RowIndex, "colEstoque", strEstoque);
 
-                    int therEstoque;
-                    int.TryParse(strEstoque, out therEstoque);
-                    if (therEstoque > 0)
+                    if (estoque > 0)
                     {
                         setGridVal(e.RowIndex, "colEstoqueIcon", Properties.Resources.cart_grenn_16);
                     }
@@ -783,7 +781,7 @@ namespace ZenriVia.Forms
 
         private void btnVerCarrinho_Click(object sender, EventArgs e)
         {
-            gridProdutos.DataSource = Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_, "", true, 1);
+            gridProdutos.DataSource = Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_, "", true, ProdutoDisplay.PSQ_NOME);
         }
 
         private void gridProdutos_CellClick(object sender, DataGridViewCellEventArgs e)
@@ -810,22 +808,22 @@ namespace ZenriVia.Forms
             switch (tbPesquisa.SelectedIndex)
             {
                 case 0:
-                    tpPesquisa = 1;
+                    tpPesquisa = ProdutoDisplay.PSQ_NOME;
                     break;
                 case 1:
-                    tpPesquisa = 0;
+                    tpPesquisa = ProdutoDisplay.PSQ_CODIGO;
                     break;
                 case 2:
-                    tpPesquisa = 2;
+                    tpPesquisa = ProdutoDisplay.PSQ_PRINCIPIOATIVO;
                     break;
                 case 3:
-                    tpPesquisa = 3;
+                    tpPesquisa = ProdutoDisplay.PSQ_LABORATORIO;
                     break;
                 case 4:
-                    tpPesquisa = 4;
+                    tpPesquisa = ProdutoDisplay.PSQ_CODBARRA;
                     break;
                 default:
-                    tpPesquisa = 1;
+                    tpPesquisa = ProdutoDisplay.PSQ_NOME;
                     break;
             }
         }
@@ -835,7 +833,7 @@ namespace ZenriVia.Forms
             if (cmbPrazo.SelectedIndex != -1)
             {
 
-                string s = ((ListItem)cmbPrazo.SelectedItem).Value.ToString();
+                string s = ((ListItem)cmbPrazo.SelectedItem).Value;
                 string[] s2 = s.Split('|');
                 if (s2.Length == 2)
                 {
@@ -855,7 +853,7 @@ namespace ZenriVia.Forms
                 {
                     TabelaPreco tp = TabelaPreco.getTabelaPreco(Pedido.cabecalhoPedido_.empresa_id, tpCondId);
                     // The items are listed under the condition that priced them, before it changes.
-                    DataTable dt = Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_, "", true, 1);
+                    DataTable dt = Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_, "", true, ProdutoDisplay.PSQ_NOME);
 
                     Pedido.cabecalhoPedido_.gravaCondicaoTemp(tp);
                     recalculaPedido(dt);
@@ -878,13 +876,12 @@ namespace ZenriVia.Forms
                     int qnt = Convert.ToInt32(dt.Rows[r]["quantidadeComprada"].ToString());
                         Pedido.cabecalhoPedido_.delItemTemp(codProduto);
                      
-                        gridProdutos.DataSource = Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_, codProduto, false,0);
+                        gridProdutos.DataSource = Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_, codProduto, false,ProdutoDisplay.PSQ_CODIGO);
                         // An item the new condition does not price is not listed: it leaves the order.
                         if (gridProdutos.Rows.Count == 0)
                             continue;
                         int estoque;
                             estoque=Estoque.getEstoque(Pedido.cabecalhoPedido_.empresa_id.ToString(),codProduto);
-                            int.TryParse(estoque.ToString(), out estoque);
                       
                         qnt = qnt > estoque ? estoque : qnt;
                         // An item with no stock left leaves the order too.
@@ -893,7 +890,7 @@ namespace ZenriVia.Forms
                         setGridVal(0, "colQuantidade", qnt);
                         insereItem(qnt, 0);
                 }
-                gridProdutos.DataSource = Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_, "", true, 1);
+                gridProdutos.DataSource = Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_, "", true, ProdutoDisplay.PSQ_NOME);
             }
             catch (Exception ex)
             {
@@ -916,16 +913,16 @@ namespace ZenriVia.Forms
             Hashtable hash = new Hashtable();
             TotalPedidoPorCondicao tp = new TotalPedidoPorCondicao(tabelaAtual,cmbCondicao.Text,Pedido.cabecalhoPedido_.valorFinal);
             hash.Add(tabelaAtual, tp);
-            DataTable dt = Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_, "", true, -1);
+            DataTable dt = Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_, "", true, ProdutoDisplay.PSQ_NULL);
 
             try
             {
                 foreach (ListItem li in cmbCondicao.Items)
                 {
-                    if (Convert.ToInt32(li.Value.ToString()) != tabelaAtual)
+                    if (Convert.ToInt32(li.Value) != tabelaAtual)
                     {
-                        Pedido.cabecalhoPedido_.tabelaPreco_id = Convert.ToInt32(li.Value.ToString());
-                        Pedido.cabecalhoPedido_.tabPreco = TabelaPreco.getTabelaPreco(Pedido.cabecalhoPedido_.empresa_id, Convert.ToInt32(li.Value.ToString()));
+                        Pedido.cabecalhoPedido_.tabelaPreco_id = Convert.ToInt32(li.Value);
+                        Pedido.cabecalhoPedido_.tabPreco = TabelaPreco.getTabelaPreco(Pedido.cabecalhoPedido_.empresa_id, Convert.ToInt32(li.Value));
                         double total = 0;
                         for (int r = 0; r < dt.Rows.Count; r++)
                         {
@@ -933,11 +930,10 @@ namespace ZenriVia.Forms
 
                             int qnt = Convert.ToInt32(dt.Rows[r]["quantidadeComprada"].ToString());
 
-                            DataTable dtProduto = Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_, codProduto, false, 0);
+                            DataTable dtProduto = Produto.obterListagemProdutos3(Pedido.cabecalhoPedido_, codProduto, false, ProdutoDisplay.PSQ_CODIGO);
 
                             int estoque;
                             estoque = Estoque.getEstoque(Pedido.cabecalhoPedido_.empresa_id.ToString(), codProduto);
-                            int.TryParse(estoque.ToString(), out estoque);
 
                             qnt = qnt > estoque ? estoque : qnt;
 
@@ -1044,7 +1040,7 @@ namespace ZenriVia.Forms
                                     }
                                 }
 
-                                total += Convert.ToDouble(((valorLiquido + valorST) * qnt));
+                                total += ((valorLiquido + valorST) * qnt);
                             }
                         }
                         tp = new TotalPedidoPorCondicao(Pedido.cabecalhoPedido_.tabelaPreco_id, Pedido.cabecalhoPedido_.tabPreco.nome, total);
