@@ -1400,7 +1400,7 @@ namespace ZenriVia.Model
                 ImportacaoFaltas importacaoFaltas = ImportacaoFaltas.getParametrosImportacaoFaltas();
                 // The file is written only for this layout name and only when the return folder
                 // exists. Otherwise the records built above are thrown away without notice.
-                if (layoutImportacao.Trim().Equals("Layout Softpharma"))
+                if (layoutImportacao.Trim().Equals(ImportacaoFaltas.LAYOUT_SOFTPHARMA))
                 {
                     if (Directory.Exists(importacaoFaltas.diretorioDeRetornos))
                     {
